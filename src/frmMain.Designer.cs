@@ -787,6 +787,7 @@ namespace SybeFen
             superToolTip23.Items.Add(toolTipTitleItem23);
             superToolTip23.Items.Add(toolTipItem23);
             this.cmdHelpRegister.SuperTip = superToolTip23;
+            this.cmdHelpRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ribbonMain_ItemClick);
             // 
             // popHelpRegister
             // 

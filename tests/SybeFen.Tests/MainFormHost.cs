@@ -1,0 +1,106 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SybeFen.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SybeFen.Tests
+{
+    /// <summary>
+    /// Starts frmMain as Program does (shown, Load run) with the application data folder in a temporary
+    /// folder, and reaches its private parts for the tests.
+    /// </summary>
+    internal sealed class MainFormHost : IDisposable
+    {
+        public static readonly string AppDataRoot = Path.Combine(Path.GetTempPath(), "drivescan-tests-" + Process.GetCurrentProcess().Id);
+
+        public readonly frmMain Form;
+
+        static MainFormHost()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppDataRoot);
+        }
+
+        public MainFormHost()
+        {
+            Form = new frmMain();
+            Form.Show();
+            Pump(() => Form.m_blnMainFormReady);
+        }
+
+        public bsFileScan Scan { get { return Get<bsFileScan>("m_bsFileScan"); } }
+
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get { return Get<DevExpress.XtraGrid.Views.Grid.GridView>("grdGridItemsView"); } }
+
+        public T Get<T>(string strFieldName)
+        {
+            return (T)typeof(frmMain).GetField(strFieldName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        }
+
+        public void Click(string strItemName)
+        {
+            Get<DevExpress.XtraBars.BarItem>(strItemName).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Scans strFolder from the ribbon's Start, as a user with that folder in the path box.
+        /// </summary>
+        public void RunScan(string strFolder, string strExtensions = "*.*", int intScanType = 0, bool blnSubFolders = true)
+        {
+            Get<LogicNP.ShComboBoxControl.ShComboBox>("ctlFolderPath").SetPath(strFolder);
+            Get<DevExpress.XtraEditors.MRUEdit>("mruItemScanExtensions").Text = strExtensions;
+            Get<DevExpress.XtraEditors.ImageComboBoxEdit>("cmdItemScanType").SelectedIndex = intScanType;
+            Get<DevExpress.XtraEditors.CheckEdit>("chkItemScanSubFolders").Checked = blnSubFolders;
+            Click("cmdScanStart");
+            Pump(() => !Scan.ScanInProgress());
+        }
+
+        public static void Pump(Func<bool> fnDone, int intSeconds = 20)
+        {
+            Stopwatch objWatch = Stopwatch.StartNew();
+            while (!fnDone())
+            {
+                Assert.True(objWatch.Elapsed.TotalSeconds < intSeconds, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// A temporary folder with the given files (relative paths) in it.
+    /// </summary>
+    internal sealed class TempFolder : IDisposable
+    {
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "drivescan-" + Guid.NewGuid().ToString("N"));
+
+        public TempFolder(params string[] a_strFiles)
+        {
+            Directory.CreateDirectory(Path);
+            foreach (string strFile in a_strFiles)
+            {
+                string strFullName = System.IO.Path.Combine(Path, strFile);
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(strFullName));
+                File.WriteAllText(strFullName, strFile);
+            }
+        }
+
+        public string this[string strRelative] { get { return System.IO.Path.Combine(Path, strRelative); } }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Path, true); } catch { }
+        }
+    }
+}
