@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -138,6 +139,7 @@ namespace DevExpress.XtraGrid
     internal class GridDataGridView : DataGridView
     {
         internal Func<Keys, bool> m_objEnterHandler;
+        internal Func<MouseButtons, Point, bool> m_objMouseDownHandler;
 
         internal GridDataGridView()
         {
@@ -161,6 +163,98 @@ namespace DevExpress.XtraGrid
             if (keyData == Keys.Enter && m_objEnterHandler != null && m_objEnterHandler(keyData)) return true;
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        // Mono sends Enter through these two rather than ProcessCmdKey (the grid's own key, the cell editor's key).
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Enter && m_objEnterHandler != null && m_objEnterHandler(e.KeyData)) return true;
+            return base.ProcessDataGridViewKey(e);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_LBUTTONDOWN = 0x0201, WM_RBUTTONDOWN = 0x0204;
+            if ((m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN) && m_objMouseDownHandler != null)
+            {
+                long lngParam = m.LParam.ToInt64();
+                Point objPoint = new Point((short)(lngParam & 0xFFFF), (short)((lngParam >> 16) & 0xFFFF));
+                if (m_objMouseDownHandler(m.Msg == WM_RBUTTONDOWN ? MouseButtons.Right : MouseButtons.Left, objPoint))
+                {
+                    if (!Focused) Focus();
+                    return;
+                }
+            }
+            base.WndProc(ref m);
+        }
+
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            const int WM_KEYDOWN = 0x0100;
+            if (m.Msg == WM_KEYDOWN && ((Keys)(int)m.WParam.ToInt64() | ModifierKeys) == Keys.Enter && IsCurrentCellInEditMode
+                && m_objEnterHandler != null && m_objEnterHandler(Keys.Enter)) return true;
+            return base.ProcessKeyPreview(ref m);
+        }
+    }
+
+    /// <summary>
+    /// The list the DataGridView is bound to: the view's DataView row for row, except that a row moving (after an edit under a sort)
+    /// is passed on as a reset once the DataGridView has finished what it is doing, since Mono's DataGridView cannot take it mid-edit.
+    /// </summary>
+    internal class GridRowList : IBindingList, ITypedList
+    {
+        private readonly DataView m_objView;
+        private readonly Action<ListChangedEventArgs> m_objRowsMoved;
+
+        internal GridRowList(DataView view, Action<ListChangedEventArgs> rowsMoved)
+        {
+            m_objView = view;
+            m_objRowsMoved = rowsMoved;
+            view.ListChanged += View_ListChanged;
+        }
+
+        public event ListChangedEventHandler ListChanged;
+
+        internal void Detach() { m_objView.ListChanged -= View_ListChanged; }
+        internal void RaiseReset() { ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1)); }
+
+        private void View_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemMoved) m_objRowsMoved(e);
+            else ListChanged?.Invoke(this, e);
+        }
+
+        public object this[int index] { get { return m_objView[index]; } set { throw new NotSupportedException(); } }
+        public int Count => m_objView.Count;
+        public bool IsReadOnly => false;
+        public bool IsFixedSize => false;
+        public object SyncRoot => this;
+        public bool IsSynchronized => false;
+        public bool AllowNew => false;
+        public bool AllowEdit => true;
+        public bool AllowRemove => m_objView.AllowDelete;
+        public bool SupportsChangeNotification => true;
+        public bool SupportsSearching => false;
+        public bool SupportsSorting => false;
+        public bool IsSorted => false;
+        public PropertyDescriptor SortProperty => null;
+        public ListSortDirection SortDirection => ListSortDirection.Ascending;
+        public int Add(object value) { throw new NotSupportedException(); }
+        public void Clear() { throw new NotSupportedException(); }
+        public bool Contains(object value) => IndexOf(value) >= 0;
+        public int IndexOf(object value) => ((IList)m_objView).IndexOf(value);
+        public void Insert(int index, object value) { throw new NotSupportedException(); }
+        public void Remove(object value) { int intIndex = IndexOf(value); if (intIndex >= 0) RemoveAt(intIndex); }
+        public void RemoveAt(int index) { m_objView.Delete(index); }
+        public void CopyTo(Array array, int index) { ((ICollection)m_objView).CopyTo(array, index); }
+        public IEnumerator GetEnumerator() => m_objView.GetEnumerator();
+        public object AddNew() { throw new NotSupportedException(); }
+        public void AddIndex(PropertyDescriptor property) { }
+        public void RemoveIndex(PropertyDescriptor property) { }
+        public void ApplySort(PropertyDescriptor property, ListSortDirection direction) { throw new NotSupportedException(); }
+        public void RemoveSort() { }
+        public int Find(PropertyDescriptor property, object key) => -1;
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) => ((ITypedList)m_objView).GetItemProperties(listAccessors);
+        public string GetListName(PropertyDescriptor[] listAccessors) => ((ITypedList)m_objView).GetListName(listAccessors);
     }
 }
 
@@ -441,6 +535,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private GridControl m_objWiredGrid;
         private DataTable m_objTable;
         private DataView m_objDataView;
+        private GridRowList m_objRowList;
+        private bool m_blnResetPending;
         private string m_strFindText = string.Empty;
         private string m_strAppliedFilter = string.Empty;
         private bool m_blnFindPanelVisible;
@@ -454,6 +550,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private object[] m_aobjEditValues;
         private int m_intEditRowHandle;
         private bool m_blnClickOnCurrent;
+        private int m_intAnchorRow = -1;
+        private bool m_blnValidatePending;
         private Point m_objEditCell;
         private Form m_objCustomizationForm;
         private CheckedListBox m_objCustomizationList;
@@ -520,6 +618,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataTable objTable = objSource as DataTable ?? (objSource as DataView)?.Table
                 ?? ((objSource as DataSet)?.Tables.Count > 0 ? ((DataSet)objSource).Tables[0] : null);
             dgv.DataSource = null;
+            m_objRowList?.Detach();
+            m_objRowList = null;
             m_objTable = objTable;
             m_objDataView = null;
             m_strAppliedFilter = string.Empty;
@@ -540,7 +640,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             RebuildColumns();
             ApplyFilter();
-            if (m_objDataView != null) dgv.DataSource = m_objDataView;
+            if (m_objDataView != null)
+            {
+                m_objRowList = new GridRowList(m_objDataView, OnRowsMoved);
+                dgv.DataSource = m_objRowList;
+            }
             ApplySortGlyphs();
             ApplyGridOptions();
         }
@@ -560,9 +664,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     case UnboundColumnType.String: objType = typeof(string); break;
                     default: objType = typeof(object); break;
                 }
+                string strExpression = TranslateExpression(objColumn.UnboundExpression);
+                // DataColumn division is not integral; "[Field] / n" on an integer column truncates like the grid does.
+                Match objDivision = Regex.Match(strExpression, @"^\s*(\[[^\]]+\])\s*/\s*(\d+)\s*$");
+                if (objType == typeof(long) && objDivision.Success)
+                    strExpression = string.Format("({0} - {0} % {1}) / {1}", objDivision.Groups[1].Value, objDivision.Groups[2].Value);
                 try
                 {
-                    table.Columns.Add(objColumn.FieldName, objType, TranslateExpression(objColumn.UnboundExpression));
+                    table.Columns.Add(objColumn.FieldName, objType, strExpression);
                 }
                 catch (Exception)
                 {
@@ -599,7 +708,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_objWiredGrid = objGrid;
             GridDataGridView dgv = objGrid.m_objDataGrid;
             dgv.m_objEnterHandler = Grid_EnterKey;
-            dgv.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            dgv.m_objMouseDownHandler = Grid_MouseDownFirst;
+            dgv.KeyDown += (s, e) => { if (e.KeyData != Keys.Enter) KeyDown?.Invoke(this, e); };
             dgv.DoubleClick += (s, e) => { m_objEditTimer.Stop(); DoubleClick?.Invoke(this, e); };
             dgv.MouseUp += Grid_MouseUp;
             dgv.CellMouseDown += Grid_CellMouseDown;
@@ -607,7 +717,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             dgv.CellFormatting += Grid_CellFormatting;
             dgv.CellBeginEdit += Grid_CellBeginEdit;
-            dgv.RowValidating += (s, e) => { if (m_objEditRow != null) ValidateEditRow(); };
+            dgv.RowValidating += (s, e) => ValidateEditRowLater();
             dgv.CurrentCellChanged += Grid_CurrentCellChanged;
             dgv.DataError += (s, e) => { e.ThrowException = false; };
             dgv.ColumnWidthChanged += Grid_ColumnWidthChanged;
@@ -618,6 +728,35 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (objChild is ScrollBar) objChild.VisibleChanged += (s, e) => PositionFilterBoxes();
             objGrid.m_objFindText.TextChanged += (s, e) => { m_strFindText = objGrid.m_objFindText.Text; ApplyFilter(); };
             objGrid.m_objFindClose.Click += (s, e) => HideFindPanel();
+        }
+
+        /// <summary>Rows moved in the DataView: the DataGridView is reset once it is idle, and the focused row stays focused.</summary>
+        private void OnRowsMoved(ListChangedEventArgs e)
+        {
+            GridRowList objList = m_objRowList;
+            GridDataGridView dgv = Grid;
+            if (objList == null || m_blnResetPending) return;
+            if (dgv == null || !dgv.IsHandleCreated) { objList.RaiseReset(); return; }
+            // The DataView has already moved the row: follow the focused row to its new index.
+            int intFocused = FocusedRowHandle;
+            if (intFocused == e.OldIndex) intFocused = e.NewIndex;
+            else if (intFocused >= 0)
+            {
+                if (e.OldIndex < intFocused) intFocused--;
+                if (e.NewIndex <= intFocused) intFocused++;
+            }
+            DataRowView objFocused = intFocused >= 0 && intFocused < RowCount ? m_objDataView[intFocused] : null;
+            DataGridViewColumn objColumn = dgv.CurrentCell?.OwningColumn;
+            m_blnResetPending = true;
+            dgv.BeginInvoke((MethodInvoker)(() =>
+            {
+                m_blnResetPending = false;
+                if (objList != m_objRowList) return;
+                objList.RaiseReset();
+                if (objFocused == null) return;
+                for (int i = 0; i < m_objDataView.Count; i++)
+                    if (m_objDataView[i] == objFocused) { FocusRow(i, objColumn); break; }
+            }));
         }
 
         private void RebuildColumns()
@@ -893,15 +1032,58 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridViewCell objCell = Grid?.CurrentCell;
                 return objCell != null && objCell.RowIndex >= 0 ? objCell.RowIndex : InvalidRowHandle;
             }
-            set
+            set { FocusRow(value, Grid?.CurrentCell?.OwningColumn); }
+        }
+
+        /// <summary>Makes the row current (in the given column when it is shown, else the first shown one) and the only one selected.</summary>
+        private void FocusRow(int rowHandle, DataGridViewColumn column)
+        {
+            GridDataGridView dgv = Grid;
+            if (dgv == null || rowHandle < 0 || rowHandle >= dgv.Rows.Count) return;
+            if (column == null || column.DataGridView != dgv || !column.Visible)
+                column = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (column != null) dgv.CurrentCell = dgv.Rows[rowHandle].Cells[column.Index];
+            dgv.ClearSelection();
+            dgv.Rows[rowHandle].Selected = true;
+            m_intAnchorRow = rowHandle;
+        }
+
+        /// <summary>
+        /// Mouse down on a cell, before the DataGridView sees it: Ctrl/Shift clicks select rows here (Mono's own handling loses the
+        /// selection) and a right click leaves the selection alone (the popup menu logic runs on mouse up).
+        /// </summary>
+        private bool Grid_MouseDownFirst(MouseButtons button, Point point)
+        {
+            GridDataGridView dgv = Grid;
+            DataGridView.HitTestInfo objTest = dgv.HitTest(point.X, point.Y);
+            if (objTest.Type != DataGridViewHitTestType.Cell || objTest.RowIndex < 0 || objTest.ColumnIndex < 0) return false;
+            if (button == MouseButtons.Right)
             {
-                GridDataGridView dgv = Grid;
-                if (dgv == null || value < 0 || value >= dgv.Rows.Count) return;
-                DataGridViewColumn objFirst = dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                if (objFirst != null) dgv.CurrentCell = dgv.Rows[value].Cells[objFirst.Index];
-                dgv.ClearSelection();
-                dgv.Rows[value].Selected = true;
+                if (dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+                return true;
             }
+            Keys enmModifiers = Control.ModifierKeys & (Keys.Control | Keys.Shift);
+            if (!dgv.MultiSelect || enmModifiers == Keys.None)
+            {
+                m_intAnchorRow = objTest.RowIndex;
+                return false;
+            }
+            if (dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+            HashSet<int> objWanted = new HashSet<int>((enmModifiers & Keys.Control) != 0 ? GetSelectedRows() : new int[0]);
+            if ((enmModifiers & Keys.Shift) != 0)
+            {
+                int intAnchor = m_intAnchorRow >= 0 && m_intAnchorRow < dgv.Rows.Count ? m_intAnchorRow : Math.Max(0, FocusedRowHandle);
+                for (int i = Math.Min(intAnchor, objTest.RowIndex); i <= Math.Max(intAnchor, objTest.RowIndex); i++) objWanted.Add(i);
+            }
+            else
+            {
+                if (!objWanted.Remove(objTest.RowIndex)) objWanted.Add(objTest.RowIndex);
+                m_intAnchorRow = objTest.RowIndex;
+            }
+            dgv.CurrentCell = dgv.Rows[objTest.RowIndex].Cells[objTest.ColumnIndex];
+            foreach (int i in GetSelectedRows()) if (!objWanted.Contains(i)) dgv.Rows[i].Selected = false;
+            foreach (int i in objWanted) dgv.Rows[i].Selected = true;
+            return true;
         }
 
         public void SelectRow(int rowHandle)
@@ -1029,13 +1211,29 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_objEditRow = objRow;
             m_intEditRowHandle = e.RowIndex;
             m_aobjEditValues = objRow.Row.ItemArray;
+            // The new values stay proposed (the row keeps its place in a sorted view) until the row is validated.
+            objRow.BeginEdit();
         }
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
             if (m_objEditRow == null || Grid.IsCurrentCellInEditMode) return;
             int intRow = FocusedRowHandle;
-            if (intRow < 0 || intRow >= RowCount || m_objDataView[intRow] != m_objEditRow) ValidateEditRow();
+            if (intRow < 0 || intRow >= RowCount || m_objDataView[intRow] != m_objEditRow) ValidateEditRowLater();
+        }
+
+        /// <summary>Validation from inside the DataGridView's own row change runs once that change is done, as it may rewrite the row.</summary>
+        private void ValidateEditRowLater()
+        {
+            if (m_objEditRow == null || m_blnValidatePending) return;
+            GridDataGridView dgv = Grid;
+            if (dgv == null || !dgv.IsHandleCreated) { ValidateEditRow(); return; }
+            m_blnValidatePending = true;
+            dgv.BeginInvoke((MethodInvoker)(() =>
+            {
+                m_blnValidatePending = false;
+                if (m_objEditRow != null && !(IsEditing && FocusedRowHandle >= 0 && FocusedRowHandle < RowCount && m_objDataView[FocusedRowHandle] == m_objEditRow)) ValidateEditRow();
+            }));
         }
 
         /// <summary>Raises ValidateRow for the row edited last if its values changed; commits it when valid, else restores its old values.</summary>

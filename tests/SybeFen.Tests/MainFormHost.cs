@@ -73,8 +73,42 @@ namespace SybeFen.Tests
 
         public void Dispose()
         {
-            Form.Close();
-            Form.Dispose();
+            if (!Form.IsDisposed)
+            {
+                Form.Close();
+                Form.Dispose();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Puts a stand-in xdg-open first on PATH that records what the program asks it to open.
+    /// </summary>
+    internal sealed class FakeOpener : IDisposable
+    {
+        private readonly TempFolder m_objFolder = new TempFolder();
+        private readonly string m_strOldPath = Environment.GetEnvironmentVariable("PATH");
+
+        public FakeOpener()
+        {
+            File.WriteAllText(m_objFolder["xdg-open"], "#!/bin/sh\necho \"$1\" >> \"" + m_objFolder["opened.log"] + "\"\n");
+            Process.Start("chmod", "+x \"" + m_objFolder["xdg-open"] + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", m_objFolder.Path + ":" + m_strOldPath);
+        }
+
+        /// <summary>
+        /// The paths opened, once intCount of them have arrived.
+        /// </summary>
+        public string[] Opened(int intCount)
+        {
+            MainFormHost.Pump(() => File.Exists(m_objFolder["opened.log"]) && File.ReadAllLines(m_objFolder["opened.log"]).Length >= intCount);
+            return File.ReadAllLines(m_objFolder["opened.log"]);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("PATH", m_strOldPath);
+            m_objFolder.Dispose();
         }
     }
 
