@@ -566,6 +566,7 @@ namespace SybeFen.Classes
             try
             {
                 m_mngrWaitForm.ShowWaitForm();
+                m_frmMain.SetUILockDownState(true);
                 DataTable dtResults = m_dtResults.Copy();
                 foreach (DataColumn objColumn in dtResults.Columns.Cast<DataColumn>().Where(c => c.ColumnName == "FileIcon" || c.Expression.Length > 0).ToList())
                 {
@@ -580,6 +581,7 @@ namespace SybeFen.Classes
             finally
             {
                 m_mngrWaitForm.CloseWaitForm();
+                m_frmMain.SetUILockDownState(false);
             }
         }
 
@@ -602,6 +604,7 @@ namespace SybeFen.Classes
             try
             {
                 m_mngrWaitForm.ShowWaitForm();
+                m_frmMain.SetUILockDownState(true);
                 DataTable dtLoaded = new DataTable();
                 dtLoaded.ReadXml(strFileName);
                 ClearResults();
@@ -632,6 +635,7 @@ namespace SybeFen.Classes
             finally
             {
                 m_mngrWaitForm.CloseWaitForm();
+                m_frmMain.SetUILockDownState(false);
             }
         }
 
