@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SybeFen.Classes;
@@ -58,6 +59,11 @@ namespace SybeFen.Tests
             Get<DevExpress.XtraEditors.CheckEdit>("chkItemScanSubFolders").Checked = blnSubFolders;
             Click("cmdScanStart");
             Pump(() => !Scan.ScanInProgress());
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> Descendants(Control objControl)
+        {
+            return objControl.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         public static void Pump(Func<bool> fnDone, int intSeconds = 20)

@@ -107,5 +107,22 @@ namespace SybeFen.Tests
                 Assert.Equal(3, objHost.View.RowCount);
             }
         }
+
+        [Fact]
+        public void PrintPreviewShowsTheRowsOnLandscapePages()
+        {
+            using (TempFolder objFolder = new TempFolder("a.png", "b.jpg"))
+            using (MainFormHost objHost = new MainFormHost())
+            {
+                objHost.RunScan(objFolder.Path);
+                objHost.Form.UpdateUIState();
+                objHost.Click("cmdResultsPrint");
+                Form objPreview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print Preview");
+                System.Drawing.Image objPage = MainFormHost.Descendants(objPreview).OfType<PictureBox>().Single().Image;
+                Assert.True(objPage.Width > objPage.Height);
+                Assert.Contains(MainFormHost.Descendants(objPreview), c => c.Text == "Page 1 of 1");
+                objPreview.Close();
+            }
+        }
     }
 }

@@ -224,7 +224,7 @@ namespace SybeFen.Tests
                     {
                         foreach (dlgFeature objDialog in Application.OpenForms.OfType<dlgFeature>().ToList())
                         {
-                            strShown = string.Join("|", Descendants(objDialog).Where(c => c.Visible).Select(c => c.Text));
+                            strShown = string.Join("|", MainFormHost.Descendants(objDialog).Where(c => c.Visible).Select(c => c.Text));
                             objDialog.Close();
                         }
                     };
@@ -235,11 +235,6 @@ namespace SybeFen.Tests
                 Assert.Equal(6, Directory.GetFiles(objFolder.Path).Length);
                 Assert.Equal(6, objHost.View.RowCount);
             }
-        }
-
-        private static IEnumerable<Control> Descendants(Control objControl)
-        {
-            return objControl.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
     }
 }
