@@ -12,17 +12,18 @@ using Xunit;
 namespace SybeFen.Tests
 {
     /// <summary>
-    /// Starts frmMain as Program does (shown, Load run) with the application data folder in a temporary
-    /// folder, and reaches its private parts for the tests.
+    /// Starts frmMain as Program does (shown, Load run) with the application data folder in a temporary one,
+    /// emptied at the start of each run, and reaches its private parts for the tests.
     /// </summary>
     internal sealed class MainFormHost : IDisposable
     {
-        public static readonly string AppDataRoot = Path.Combine(Path.GetTempPath(), "drivescan-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string AppDataRoot = Path.Combine(Path.GetTempPath(), "drivescan-tests");
 
         public readonly frmMain Form;
 
         static MainFormHost()
         {
+            TempFolder.Delete(AppDataRoot);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppDataRoot);
         }
 
@@ -140,7 +141,15 @@ namespace SybeFen.Tests
 
         public void Dispose()
         {
-            try { Directory.Delete(Path, true); } catch { }
+            Delete(Path);
+        }
+
+        /// <summary>
+        /// rm, since Mono can't delete a name that isn't valid UTF-8.
+        /// </summary>
+        public static void Delete(string strFolder)
+        {
+            Process.Start("rm", "-rf \"" + strFolder + "\"").WaitForExit();
         }
     }
 }
