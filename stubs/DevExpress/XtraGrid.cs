@@ -168,6 +168,13 @@ namespace DevExpress.XtraGrid
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (e.KeyData == Keys.Enter && m_objEnterHandler != null && m_objEnterHandler(e.KeyData)) return true;
+            if (e.KeyData == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                // Mono only restores the value on Escape; the editor is closed as well.
+                CancelEdit();
+                EndEdit();
+                return true;
+            }
             return base.ProcessDataGridViewKey(e);
         }
 
@@ -190,8 +197,12 @@ namespace DevExpress.XtraGrid
         protected override bool ProcessKeyPreview(ref Message m)
         {
             const int WM_KEYDOWN = 0x0100;
-            if (m.Msg == WM_KEYDOWN && ((Keys)(int)m.WParam.ToInt64() | ModifierKeys) == Keys.Enter && IsCurrentCellInEditMode
-                && m_objEnterHandler != null && m_objEnterHandler(Keys.Enter)) return true;
+            if (m.Msg == WM_KEYDOWN && IsCurrentCellInEditMode)
+            {
+                Keys enmKey = (Keys)(int)m.WParam.ToInt64() | ModifierKeys;
+                if (enmKey == Keys.Enter && m_objEnterHandler != null && m_objEnterHandler(Keys.Enter)) return true;
+                if (enmKey == Keys.Escape) return ProcessDataGridViewKey(new KeyEventArgs(Keys.Escape));
+            }
             return base.ProcessKeyPreview(ref m);
         }
     }
@@ -299,6 +310,9 @@ namespace DevExpress.XtraGrid.Columns
         private RepositoryItem m_objColumnEdit;
         internal GridView m_objView;
         internal DataGridViewColumn m_objGridColumn;
+        // When two columns ask for the same VisibleIndex, the one set last goes first (it was moved there).
+        internal long m_lngVisibleIndexStamp;
+        private static long s_lngStampCounter;
 
         public GridColumn()
         {
@@ -317,7 +331,7 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get { return m_strCaption; } set { m_strCaption = value ?? string.Empty; Changed(false); } }
         public string FieldName { get { return m_strFieldName; } set { m_strFieldName = value ?? string.Empty; Changed(true); } }
         public bool Visible { get { return m_blnVisible; } set { m_blnVisible = value; Changed(false); } }
-        public int VisibleIndex { get { return m_intVisibleIndex; } set { m_intVisibleIndex = value; Changed(false); } }
+        public int VisibleIndex { get { return m_intVisibleIndex; } set { m_intVisibleIndex = value; m_lngVisibleIndexStamp = ++s_lngStampCounter; Changed(false); } }
         public int Width { get { return m_intWidth; } set { m_intWidth = Math.Max(1, value); Changed(false); } }
         public RepositoryItem ColumnEdit { get { return m_objColumnEdit; } set { m_objColumnEdit = value; Changed(true); } }
 
@@ -528,6 +542,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridView : BaseView
     {
         private const int InvalidRowHandle = int.MinValue;
+        private static readonly Bitmap s_objBlankImage = new Bitmap(1, 1);
+        private static readonly bool s_blnMono = Type.GetType("Mono.Runtime") != null;
 
         private readonly Dictionary<GridColumn, string> m_objColumnFilters = new Dictionary<GridColumn, string>();
         private readonly List<TextBox> m_objFilterBoxes = new List<TextBox>();
@@ -550,11 +566,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         private object[] m_aobjEditValues;
         private int m_intEditRowHandle;
         private bool m_blnClickOnCurrent;
+        private bool m_blnTimerEdit;
         private int m_intAnchorRow = -1;
         private bool m_blnValidatePending;
         private Point m_objEditCell;
         private Form m_objCustomizationForm;
         private CheckedListBox m_objCustomizationList;
+        private BorderStyles m_enmBorderStyle = BorderStyles.Default;
 
         public GridView()
         {
@@ -585,7 +603,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; }
         public Form CustomizationForm => m_objCustomizationForm;
 
-        private BorderStyles m_enmBorderStyle = BorderStyles.Default;
         public BorderStyles BorderStyle
         {
             get { return m_enmBorderStyle; }
@@ -716,6 +733,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellMouseClick += Grid_CellMouseClick;
             dgv.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             dgv.CellFormatting += Grid_CellFormatting;
+            dgv.CellPainting += Grid_CellPainting;
             dgv.CellBeginEdit += Grid_CellBeginEdit;
             dgv.RowValidating += (s, e) => ValidateEditRowLater();
             dgv.CurrentCellChanged += Grid_CurrentCellChanged;
@@ -804,6 +822,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 bool blnAutoWidth = OptionsView.ColumnAutoWidth;
+                // Filled columns never need a horizontal scroll bar (Mono's fill can overshoot by a pixel and show one).
+                dgv.ScrollBars = blnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
                 foreach (GridColumn objColumn in Columns)
                 {
                     DataGridViewColumn objGridColumn = objColumn.m_objGridColumn;
@@ -824,9 +844,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     }
                     objGridColumn.Visible = objColumn.Visible;
                 }
-                int intDisplayIndex = 0;
+                // Each column in turn is moved to the end. Mono re-sorts on every set and breaks ties at random, so it gets a
+                // value past the end; .NET shifts the others and takes only values below the column count.
+                int intEnd = s_blnMono ? int.MaxValue : dgv.Columns.Count - 1;
                 foreach (GridColumn objColumn in VisibleColumns().Concat(Columns.Where(c => !c.Visible)))
-                    if (objColumn.m_objGridColumn != null && objColumn.m_objGridColumn.DataGridView == dgv) objColumn.m_objGridColumn.DisplayIndex = intDisplayIndex++;
+                    if (objColumn.m_objGridColumn != null && objColumn.m_objGridColumn.DataGridView == dgv) objColumn.m_objGridColumn.DisplayIndex = intEnd;
             }
             finally
             {
@@ -878,14 +900,35 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 int intBoxHeight = dgv.Font.Height + 8;
                 dgv.ColumnHeadersHeight = intHeaderHeight + intBoxHeight + 2;
-                dgv.ColumnHeadersDefaultCellStyle.Padding = new Padding(0, 0, 0, intBoxHeight + 2);
             }
             else
             {
                 dgv.ColumnHeadersHeight = intHeaderHeight;
-                dgv.ColumnHeadersDefaultCellStyle.Padding = Padding.Empty;
             }
             PositionFilterBoxes();
+        }
+
+        /// <summary>With the filter row shown, header captions (and sort marks) are drawn in the upper part of the header strip.</summary>
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex != -1 || e.ColumnIndex < 0 || !OptionsView.ShowAutoFilterRow) return;
+            GridDataGridView dgv = Grid;
+            DataGridViewColumn objGridColumn = dgv.Columns[e.ColumnIndex];
+            e.PaintBackground(e.ClipBounds, false);
+            Rectangle objText = new Rectangle(e.CellBounds.X + 4, e.CellBounds.Y, e.CellBounds.Width - 8, dgv.Font.Height + 8);
+            SortOrder enmSort = objGridColumn.HeaderCell.SortGlyphDirection;
+            if (enmSort != SortOrder.None && objText.Width > 24)
+            {
+                objText.Width -= 14;
+                int intX = objText.Right + 4, intY = objText.Top + objText.Height / 2;
+                Point[] aobjTriangle = enmSort == SortOrder.Ascending
+                    ? new[] { new Point(intX, intY + 3), new Point(intX + 8, intY + 3), new Point(intX + 4, intY - 2) }
+                    : new[] { new Point(intX, intY - 2), new Point(intX + 8, intY - 2), new Point(intX + 4, intY + 3) };
+                e.Graphics.FillPolygon(SystemBrushes.ControlDark, aobjTriangle);
+            }
+            TextRenderer.DrawText(e.Graphics, objGridColumn.HeaderText, e.CellStyle.Font ?? dgv.Font, objText, e.CellStyle.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
+            e.Handled = true;
         }
 
         private void PositionFilterBoxes()
@@ -1063,6 +1106,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return true;
             }
             Keys enmModifiers = Control.ModifierKeys & (Keys.Control | Keys.Shift);
+            DataGridViewCell objCurrent = dgv.CurrentCell;
+            m_blnClickOnCurrent = enmModifiers == Keys.None && objCurrent != null && objCurrent.RowIndex == objTest.RowIndex
+                && objCurrent.ColumnIndex == objTest.ColumnIndex && dgv.Focused && !dgv.IsCurrentCellInEditMode;
             if (!dgv.MultiSelect || enmModifiers == Keys.None)
             {
                 m_intAnchorRow = objTest.RowIndex;
@@ -1179,14 +1225,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataGridViewCell objCurrent = Grid.CurrentCell;
-            m_blnClickOnCurrent = e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.None && objCurrent != null && e.RowIndex >= 0
-                && objCurrent.RowIndex == e.RowIndex && objCurrent.ColumnIndex == e.ColumnIndex && Grid.Focused && !Grid.IsCurrentCellInEditMode;
+            if (e.Clicks <= 1) return;
+            m_objEditTimer.Stop();
+            m_blnClickOnCurrent = false;
         }
 
+        // A click on the focused cell opens its editor once no double click has followed (see Grid_MouseDownFirst).
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (m_blnClickOnCurrent && e.ColumnIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly)
+            if (m_blnClickOnCurrent && e.Button == MouseButtons.Left && e.Clicks == 1 && e.ColumnIndex >= 0 && e.RowIndex >= 0 && !Grid.Columns[e.ColumnIndex].ReadOnly)
             {
                 m_objEditCell = new Point(e.ColumnIndex, e.RowIndex);
                 m_objEditTimer.Start();
@@ -1199,11 +1246,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_objEditTimer.Stop();
             DataGridViewCell objCurrent = Grid?.CurrentCell;
             if (objCurrent != null && objCurrent.ColumnIndex == m_objEditCell.X && objCurrent.RowIndex == m_objEditCell.Y && !Grid.IsCurrentCellInEditMode)
+            {
+                m_blnTimerEdit = true;
                 Grid.BeginEdit(true);
+                m_blnTimerEdit = false;
+            }
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            // Mono opens the editor itself on a mouse down over the current cell, also for a double click's second click.
+            if ((Control.MouseButtons & MouseButtons.Left) != 0 && !m_blnTimerEdit)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (m_objDataView == null || e.RowIndex < 0 || e.RowIndex >= m_objDataView.Count) return;
             DataRowView objRow = m_objDataView[e.RowIndex];
             if (m_objEditRow == objRow) return;
@@ -1401,7 +1458,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Visible columns in display order (VisibleIndex, then collection order; -1 goes last).</summary>
         private List<GridColumn> VisibleColumns() =>
-            Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex).ThenBy(c => Columns.IndexOf(c)).ToList();
+            Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex)
+                .ThenByDescending(c => c.VisibleIndex < 0 ? 0 : c.m_lngVisibleIndexStamp).ThenBy(c => Columns.IndexOf(c)).ToList();
 
         private DataColumn DataColumnOf(GridColumn column) =>
             m_objTable != null && !string.IsNullOrEmpty(column.FieldName) && m_objTable.Columns.Contains(column.FieldName) ? m_objTable.Columns[column.FieldName] : null;
@@ -1443,7 +1501,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             if (e.Value is DBNull && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)
             {
-                e.Value = null;
+                e.Value = s_objBlankImage;
                 e.FormattingApplied = true;
                 return;
             }
