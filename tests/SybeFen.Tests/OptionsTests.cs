@@ -89,12 +89,14 @@ namespace SybeFen.Tests
                 objHost.Click("cmdHelpUserGuide");
                 objHost.Click("cmdHelpRegisterBuy");
 
-                string[] a_strOpened = objOpener.Opened(7);
-                Assert.Equal(new[] { objFolder["a.txt"], objFolder["b.txt"], objFolder["sub/c.txt"] }, a_strOpened.Take(3).OrderBy(s => s));
-                Assert.Equal(new[] { objFolder.Path, objFolder["sub"] }, a_strOpened.Skip(3).Take(2).OrderBy(s => s));
-                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "help.html"), a_strOpened[5]);
-                Assert.True(File.Exists(a_strOpened[5]));
-                Assert.StartsWith("http://", a_strOpened[6]);
+                // Each opener runs as a process of its own, so the lines may come in any order.
+                string strHelpFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "help.html");
+                Assert.Equal(new[] { objFolder.Path, objFolder["a.txt"], objFolder["b.txt"], objFolder["sub"], objFolder["sub/c.txt"], strHelpFile }.OrderBy(s => s),
+                             objOpener.Opened(7).Where(s => !s.StartsWith("http://")).OrderBy(s => s));
+                Assert.True(File.Exists(strHelpFile));
+                Assert.Single(objOpener.Opened(7), s => s.StartsWith("http://"));
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(7, objOpener.Opened(7).Length);
             }
         }
 
