@@ -65,6 +65,8 @@ namespace SybeFen.Classes
         //scan state, shared with the scan threads
         private BlockingCollection<string> m_colFolderQueue = new BlockingCollection<string>();
         private ConcurrentBag<object[]> m_colFoundItems = new ConcurrentBag<object[]>();
+        //the columns of a found item's values, in the order AddFoundItem gives them
+        private static readonly string[] FOUND_ITEM_COLUMNS = { "FileIcon", "FileName", "FileDirectoryName", "FileFullName", "FileExtension", "FileCreationTime", "FileLastWriteTime", "FileLastAccessTime", "FileIsReadOnly", "FileLength" };
         private ManualResetEventSlim m_evtScanResumed = new ManualResetEventSlim(true);
         private volatile bool m_blnScanInProgress = false;
         private volatile bool m_blnScanCancelled = false;
@@ -74,6 +76,7 @@ namespace SybeFen.Classes
         private int m_intFoldersFound = 0;
         private int m_intFoldersDone = 0;
         private int m_intItemsFound = 0;
+        private int m_intItemsAtLastUpdate = 0;
         private DateTime m_dtLastUpdate = DateTime.MinValue;
         private object m_objLogLocker = new object();
         #endregion
@@ -306,6 +309,7 @@ namespace SybeFen.Classes
                 m_intFoldersFound = 1;
                 m_intFoldersDone = 0;
                 m_intItemsFound = 0;
+                m_intItemsAtLastUpdate = 0;
                 m_colFolderQueue = new BlockingCollection<string>();
                 m_colFolderQueue.Add(strStartPath);
 
@@ -444,8 +448,9 @@ namespace SybeFen.Classes
         private void PostScanUpdate(bool blnForce)
         {
             int intBatchSize = m_objOptions.General.Advanced_ScanBatchAutoSize ? Math.Min(Math.Max(m_intItemsFound / 10, 100), 10000) : Math.Max(1, m_objOptions.General.Advanced_ScanBatchSize);
-            if (blnForce || m_colFoundItems.Count >= intBatchSize || (DateTime.UtcNow - m_dtLastUpdate).TotalMilliseconds > 500)
+            if (blnForce || m_intItemsFound - m_intItemsAtLastUpdate >= intBatchSize || (DateTime.UtcNow - m_dtLastUpdate).TotalMilliseconds > 500)
             {
+                m_intItemsAtLastUpdate = m_intItemsFound;
                 m_dtLastUpdate = DateTime.UtcNow;
                 m_frmMain.BeginInvoke(m_frmMain.Delegate_UpdateStatus);
             }
@@ -465,10 +470,9 @@ namespace SybeFen.Classes
                 {
                     DataRow objRow = m_dtResults.NewRow();
                     objRow["Id"] = ++m_lngLastId;
-                    string[] a_strColumns = { "FileIcon", "FileName", "FileDirectoryName", "FileFullName", "FileExtension", "FileCreationTime", "FileLastWriteTime", "FileLastAccessTime", "FileIsReadOnly", "FileLength" };
-                    for (int intColumn = 0; intColumn < a_strColumns.Length; intColumn++)
+                    for (int intColumn = 0; intColumn < FOUND_ITEM_COLUMNS.Length; intColumn++)
                     {
-                        objRow[a_strColumns[intColumn]] = a_objItem[intColumn];
+                        objRow[FOUND_ITEM_COLUMNS[intColumn]] = a_objItem[intColumn];
                     }
                     m_dtResults.Rows.Add(objRow);
                 }
@@ -854,6 +858,7 @@ namespace SybeFen.Classes
             List<string> a_strFiles = a_strItems.Except(a_strFolders).ToList();
             string strAction = blnMove ? "Moved " : "Copied ";
             int intFilesFailed = 0, intFoldersFailed = 0;
+            bool blnFolderDeleteFailed = false;
             foreach (string strFile in a_strFiles)
             {
                 string strTarget = Path.Combine(strTargetFolder, Path.GetFileName(strFile));
@@ -905,6 +910,7 @@ namespace SybeFen.Classes
                     }
                     catch (Exception ex)
                     {
+                        blnFolderDeleteFailed = true;
                         strFoldersSummary = bsErrorResx.selection_movefolders_delete_summary_failed;
                         LogActivity("Failed to delete " + a_strFolders[intFolder] + ": " + ex.Message);
                     }
@@ -912,7 +918,7 @@ namespace SybeFen.Classes
             }
             m_dtResults.AcceptChanges();
             m_blnResultsPresent = m_dtResults.Rows.Count > 0;
-            blnFailed = intFilesFailed + intFoldersFailed > 0 || strFoldersSummary == bsErrorResx.selection_movefolders_delete_summary_failed;
+            blnFailed = intFilesFailed + intFoldersFailed > 0 || blnFolderDeleteFailed;
             string strFilesSummary = blnMove
                 ? GetSummary(a_strFiles.Count, intFilesFailed, bsErrorResx.selection_movefiles_summary_success, bsErrorResx.selection_movefiles_summary_failed)
                 : GetSummary(a_strFiles.Count, intFilesFailed, bsErrorResx.selection_copyfiles_summary_success, bsErrorResx.selection_copyfiles_summary_failed);

@@ -225,11 +225,9 @@ namespace SybeFen.Classes
         {
             try
             {
-                ProcessStartInfo objStartInfo = new ProcessStartInfo(strPath) { UseShellExecute = true };
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                {
-                    objStartInfo = new ProcessStartInfo("xdg-open", "\"" + strPath + "\"") { UseShellExecute = false };
-                }
+                ProcessStartInfo objStartInfo = Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + strPath + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(strPath) { UseShellExecute = true };
                 using (Process.Start(objStartInfo))
                 {
                 }
