@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,7 +51,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             objDocument.Disposed += (s, e) => objJob.Dispose();
             objDocument.DefaultPageSettings.Landscape = printingSystem.PageSettings.Landscape;
             objDocument.BeginPrint += (s, e) => intPage = 0;
-            objDocument.PrintPage += (s, e) => e.HasMorePages = objJob.DrawPage(e.Graphics, e.MarginBounds, intPage++);
+            objDocument.PrintPage += (s, e) => e.HasMorePages = objJob.DrawPage(e.Graphics, e.MarginBounds, intPage++, true);
             return objDocument;
         }
 
@@ -82,6 +83,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The page-drawing routine shared by the PrintDocument and the preview: a header row of captions, then rows of text.</summary>
     internal sealed class GridPrintJob : IDisposable
     {
+        // Mono's libgdiplus draws printer text in points while lines and clips use the page unit (1/100 inch)
+        private static readonly float m_sngPrinterTextScale = Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
         private readonly string[] m_astrCaptions;
         private readonly int[] m_aintWidths;
         private readonly bool[] m_ablnRightAlign;
@@ -108,36 +111,47 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Draws page <paramref name="page"/> (0-based) into bounds; returns whether more pages follow.</summary>
-        internal bool DrawPage(Graphics graphics, Rectangle bounds, int page)
+        internal bool DrawPage(Graphics graphics, Rectangle bounds, int page, bool printer = false)
         {
+            float sngTextScale = printer ? m_sngPrinterTextScale : 1f;
             int intHeight = RowHeight(graphics), intPerPage = RowsPerPage(graphics, bounds), intPages = PageCount(graphics, bounds);
             float sngTotal = Math.Max(1, m_aintWidths.Sum());
             float[] asngLefts = new float[m_aintWidths.Length + 1];
             asngLefts[0] = bounds.Left;
             for (int i = 0; i < m_aintWidths.Length; i++) asngLefts[i + 1] = asngLefts[i] + m_aintWidths[i] * bounds.Width / sngTotal;
-            using (StringFormat objFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
+            using (StringFormat objFormat = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip) { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center })
             {
                 float sngTop = bounds.Top;
                 graphics.FillRectangle(Brushes.Gainsboro, bounds.Left, sngTop, bounds.Width, intHeight);
-                for (int i = 0; i < m_astrCaptions.Length; i++) DrawCell(graphics, m_astrCaptions[i], m_objHeaderFont, asngLefts[i], asngLefts[i + 1], sngTop, intHeight, false, objFormat);
+                for (int i = 0; i < m_astrCaptions.Length; i++) DrawCell(graphics, m_astrCaptions[i], m_objHeaderFont, asngLefts[i], asngLefts[i + 1], sngTop, intHeight, false, objFormat, sngTextScale);
                 sngTop += intHeight;
                 graphics.DrawLine(Pens.Black, bounds.Left, sngTop, bounds.Right, sngTop);
                 for (int r = page * intPerPage; r < Math.Min(m_objRows.Count, (page + 1) * intPerPage); r++)
                 {
-                    for (int i = 0; i < m_objRows[r].Length; i++) DrawCell(graphics, m_objRows[r][i], m_objFont, asngLefts[i], asngLefts[i + 1], sngTop, intHeight, m_ablnRightAlign[i], objFormat);
+                    for (int i = 0; i < m_objRows[r].Length; i++) DrawCell(graphics, m_objRows[r][i], m_objFont, asngLefts[i], asngLefts[i + 1], sngTop, intHeight, m_ablnRightAlign[i], objFormat, sngTextScale);
                     sngTop += intHeight;
                     graphics.DrawLine(Pens.LightGray, bounds.Left, sngTop, bounds.Right, sngTop);
                 }
                 objFormat.Alignment = StringAlignment.Center;
-                graphics.DrawString("Page " + (page + 1) + " of " + intPages, m_objFont, Brushes.Black, new RectangleF(bounds.Left, bounds.Bottom - intHeight, bounds.Width, intHeight), objFormat);
+                DrawText(graphics, "Page " + (page + 1) + " of " + intPages, m_objFont, new RectangleF(bounds.Left, bounds.Bottom - intHeight, bounds.Width, intHeight), objFormat, sngTextScale);
             }
             return page + 1 < intPages;
         }
 
-        private static void DrawCell(Graphics graphics, string text, Font font, float left, float right, float top, int height, bool rightAlign, StringFormat format)
+        private static void DrawCell(Graphics graphics, string text, Font font, float left, float right, float top, int height, bool rightAlign, StringFormat format, float textScale)
         {
             format.Alignment = rightAlign ? StringAlignment.Far : StringAlignment.Near;
-            graphics.DrawString(text, font, Brushes.Black, new RectangleF(left + 3, top, Math.Max(1, right - left - 6), height), format);
+            DrawText(graphics, text, font, new RectangleF(left + 3, top, Math.Max(1, right - left - 6), height), format, textScale);
+        }
+
+        /// <summary>Draws text (NoClip format) clipped to rect; textScale brings printer text to the page unit.</summary>
+        private static void DrawText(Graphics graphics, string text, Font font, RectangleF rect, StringFormat format, float textScale)
+        {
+            GraphicsState objState = graphics.Save();
+            graphics.SetClip(rect, CombineMode.Intersect);
+            graphics.ScaleTransform(textScale, textScale);
+            graphics.DrawString(text, font, Brushes.Black, rect, format);
+            graphics.Restore(objState);
         }
 
         public void Dispose()
