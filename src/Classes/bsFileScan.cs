@@ -378,7 +378,8 @@ namespace SybeFen.Classes
                                 LogScanError(objSubFolder.FullName, ex);
                             }
                         }
-                        if (blnSubFolders && !m_colFolderQueue.IsAddingCompleted)
+                        // A symbolic link to a folder is not followed: it may lead back up the tree.
+                        if (blnSubFolders && !m_colFolderQueue.IsAddingCompleted && (objSubFolder.Attributes & FileAttributes.ReparsePoint) == 0)
                         {
                             Interlocked.Increment(ref m_intFoldersPending);
                             Interlocked.Increment(ref m_intFoldersFound);
@@ -443,30 +444,37 @@ namespace SybeFen.Classes
         /// <summary>
         /// Asks the main form to take the items found so far, once a batch is full (option
         /// Advanced_ScanBatchSize, or growing with the results when Advanced_ScanBatchAutoSize is on) or half
-        /// a second has passed.
+        /// a second has passed, and not before the window is idle after the last update (Application_Idle).
         /// </summary>
         private void PostScanUpdate(bool blnForce)
         {
-            int intBatchSize = m_objOptions.General.Advanced_ScanBatchAutoSize ? Math.Min(Math.Max(m_intItemsFound / 10, 100), 10000) : Math.Max(1, m_objOptions.General.Advanced_ScanBatchSize);
-            if (blnForce || m_intItemsFound - m_intItemsAtLastUpdate >= intBatchSize || (DateTime.UtcNow - m_dtLastUpdate).TotalMilliseconds > 500)
+            if (blnForce || (!m_blnUpdatePosted && (m_intItemsFound - m_intItemsAtLastUpdate >= GetScanBatchSize() || (DateTime.UtcNow - m_dtLastUpdate).TotalMilliseconds > 500)))
             {
+                m_blnUpdatePosted = true;
                 m_intItemsAtLastUpdate = m_intItemsFound;
                 m_dtLastUpdate = DateTime.UtcNow;
                 m_frmMain.BeginInvoke(m_frmMain.Delegate_UpdateStatus);
             }
         }
 
+        private int GetScanBatchSize()
+        {
+            return m_objOptions.General.Advanced_ScanBatchAutoSize ? Math.Min(Math.Max(m_intItemsFound / 10, 100), 10000) : Math.Max(1, m_objOptions.General.Advanced_ScanBatchSize);
+        }
+
         /// <summary>
-        /// Runs on the main form's thread: adds the items found to the results, shows the status, progress
-        /// (folders done of folders found) and scan log, and ends the scan once the threads are done.
+        /// Runs on the main form's thread: adds a batch of the items found to the results, shows the status,
+        /// progress (folders done of folders found) and scan log, and ends the scan once the threads are done
+        /// and every item is in.
         /// </summary>
         public void UpdateUIStatus()
         {
             try
             {
                 object[] a_objItem;
+                int intBatchSize = GetScanBatchSize();
                 m_dtResults.BeginLoadData();
-                while (m_colFoundItems.TryTake(out a_objItem))
+                for (int intTaken = 0; intTaken < intBatchSize && m_colFoundItems.TryTake(out a_objItem); intTaken++)
                 {
                     DataRow objRow = m_dtResults.NewRow();
                     objRow["Id"] = ++m_lngLastId;
@@ -499,6 +507,25 @@ namespace SybeFen.Classes
             catch (Exception ex)
             {
                 bsErrorHelper.LogError(ex);
+            }
+            finally
+            {
+                Application.Idle -= Application_Idle;
+                Application.Idle += Application_Idle;
+            }
+        }
+
+        /// <summary>
+        /// The window has painted and taken the clicks waiting after an update: the scan threads may post the
+        /// next one, and once they are done the next batch is taken from here (unless paused) until all are in.
+        /// </summary>
+        private void Application_Idle(object sender, EventArgs e)
+        {
+            Application.Idle -= Application_Idle;
+            m_blnUpdatePosted = false;
+            if (ScanInProgress() && m_blnScanThreadsDone && !m_blnScanPaused)
+            {
+                UpdateUIStatus();
             }
         }
 

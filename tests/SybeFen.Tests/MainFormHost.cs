@@ -74,6 +74,8 @@ namespace SybeFen.Tests
             {
                 Assert.True(objWatch.Elapsed.TotalSeconds < intSeconds, "timed out");
                 Application.DoEvents();
+                // The message loop raises Idle once nothing is waiting; DoEvents doesn't.
+                Application.RaiseIdle(EventArgs.Empty);
                 System.Threading.Thread.Sleep(10);
             }
         }

@@ -119,6 +119,33 @@ namespace SybeFen.Tests
         }
 
         [Fact]
+        public void ManyFilesComeInABatchAtATimeAndAllGetTheirRows()
+        {
+            string[] a_strFiles = Enumerable.Range(0, 20000).Select(i => "d" + (i / 500) + "/f" + i + ".txt").ToArray();
+            using (TempFolder objFolder = new TempFolder(a_strFiles))
+            using (MainFormHost objHost = new MainFormHost())
+            {
+                // The count in the status bar after each update, which shows every update that added rows.
+                List<int> a_intCounts = new List<int> { 0 };
+                System.Windows.Forms.ToolStripStatusLabel lblStatus = objHost.Get<System.Windows.Forms.ToolStripStatusLabel>("lblStatus");
+                lblStatus.TextChanged += (sender, e) =>
+                {
+                    System.Text.RegularExpressions.Match objCount = System.Text.RegularExpressions.Regex.Match(lblStatus.Text, @"(\d+) items found");
+                    if (objCount.Success) a_intCounts.Add(int.Parse(objCount.Groups[1].Value));
+                };
+                objHost.Scan.m_objOptions.General.Advanced_ScanBatchAutoSize = false;
+                objHost.Scan.m_objOptions.General.Advanced_ScanBatchSize = 500;
+
+                objHost.RunScan(objFolder.Path);
+                objHost.Scan.m_objOptions.General.Advanced_ScanBatchAutoSize = true;
+
+                Assert.Equal("Scan complete: 20000 items found", lblStatus.Text);
+                Assert.All(a_intCounts.Zip(a_intCounts.Skip(1), (intBefore, intAfter) => intAfter - intBefore), intAdded => Assert.InRange(intAdded, 0, 500));
+                Assert.Equal(a_strFiles.Select(f => objFolder[f]).OrderBy(f => f), Column(objHost, "FileFullName"));
+            }
+        }
+
+        [Fact]
         public void RescanFromHereScansTheFocusedRowsFolder()
         {
             using (TempFolder objFolder = new TempFolder("a.txt", "sub/b.txt", "sub/c.txt"))
