@@ -78,6 +78,7 @@ namespace SybeFen.Classes
         private int m_intItemsFound = 0;
         private int m_intItemsAtLastUpdate = 0;
         private DateTime m_dtLastUpdate = DateTime.MinValue;
+        private volatile bool m_blnUpdatePosted = false;
         private object m_objLogLocker = new object();
         #endregion
 
@@ -590,7 +591,7 @@ namespace SybeFen.Classes
         }
 
         /// <summary>
-        /// Writes the results with their schema as XML, without the icons and computed columns.
+        /// Writes the results with their schema as XML, without the icons and the grid's computed (unbound) columns.
         /// </summary>
         internal void SaveResults(string strFileName)
         {
@@ -599,7 +600,7 @@ namespace SybeFen.Classes
                 m_mngrWaitForm.ShowWaitForm();
                 m_frmMain.SetUILockDownState(true);
                 DataTable dtResults = m_dtResults.Copy();
-                foreach (DataColumn objColumn in dtResults.Columns.Cast<DataColumn>().Where(c => c.ColumnName == "FileIcon" || c.Expression.Length > 0).ToList())
+                foreach (DataColumn objColumn in dtResults.Columns.Cast<DataColumn>().Where(c => c.ColumnName == "FileIcon" || !string.IsNullOrEmpty(m_objGridView.Columns[c.ColumnName]?.UnboundExpression)).ToList())
                 {
                     dtResults.Columns.Remove(objColumn);
                 }

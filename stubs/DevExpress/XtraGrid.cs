@@ -72,6 +72,7 @@ namespace DevExpress.XtraGrid
         private BaseView m_objMainView;
         internal readonly GridDataGridView m_objDataGrid = new GridDataGridView();
         internal readonly Label m_objGroupPanel = new Label();
+        internal readonly Label m_objGroupBox = new Label();
         internal readonly Panel m_objFindPanel = new Panel();
         internal readonly TextBox m_objFindText = new TextBox();
         internal readonly Button m_objFindClose = new Button();
@@ -86,7 +87,13 @@ namespace DevExpress.XtraGrid
             m_objGroupPanel.TextAlign = ContentAlignment.MiddleLeft;
             m_objGroupPanel.BackColor = SystemColors.ControlDark;
             m_objGroupPanel.ForeColor = SystemColors.ControlLightLight;
-            m_objGroupPanel.Text = "Drag a column header here to group by that column";
+            m_objGroupBox.AutoSize = true;
+            m_objGroupBox.Location = new Point(8, 4);
+            m_objGroupBox.Padding = new Padding(6, 3, 6, 3);
+            m_objGroupBox.BackColor = SystemColors.Control;
+            m_objGroupBox.ForeColor = SystemColors.ControlText;
+            m_objGroupPanel.Controls.Add(m_objGroupBox);
+            ShowGroupColumn(null);
             m_objFindPanel.Dock = DockStyle.Top;
             m_objFindPanel.Height = 32;
             m_objFindPanel.Visible = false;
@@ -133,17 +140,27 @@ namespace DevExpress.XtraGrid
             m_blnInitializing = false;
             (m_objMainView as GridView)?.Bind();
         }
+
+        /// <summary>Shows the grouping column's caption in a box on the group panel, or the panel's hint when nothing is grouped.</summary>
+        internal void ShowGroupColumn(string caption)
+        {
+            m_objGroupPanel.Text = caption == null ? "Drag a column header here to group by that column" : string.Empty;
+            m_objGroupBox.Text = caption ?? string.Empty;
+            m_objGroupBox.Visible = caption != null;
+        }
     }
 
-    /// <summary>The DataGridView inside a GridControl; Enter is handed to the view first.</summary>
+    /// <summary>The DataGridView inside a GridControl, in virtual mode (the view hands it the values); Enter is handed to the view first.</summary>
     internal class GridDataGridView : DataGridView
     {
         internal Func<Keys, bool> m_objEnterHandler;
         internal Func<MouseButtons, Point, bool> m_objMouseDownHandler;
+        private bool m_blnTyping;
 
         internal GridDataGridView()
         {
             AutoGenerateColumns = false;
+            VirtualMode = true;
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             AllowUserToResizeRows = false;
@@ -194,6 +211,27 @@ namespace DevExpress.XtraGrid
             base.WndProc(ref m);
         }
 
+        // Mono opens the editor on any key message (down, char or up) of a key a cell takes as input, whatever EditMode says;
+        // with EditOnF2 a typed key doesn't.
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            m_blnTyping = CurrentCell != null && !IsCurrentCellInEditMode && CurrentCell.KeyEntersEditMode(new KeyEventArgs((Keys)(int)m.WParam.ToInt64() | ModifierKeys));
+            try
+            {
+                return base.ProcessKeyEventArgs(ref m);
+            }
+            finally
+            {
+                m_blnTyping = false;
+            }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (m_blnTyping && EditMode == DataGridViewEditMode.EditOnF2) e.Cancel = true;
+            else base.OnCellBeginEdit(e);
+        }
+
         protected override bool ProcessKeyPreview(ref Message m)
         {
             const int WM_KEYDOWN = 0x0100;
@@ -205,67 +243,6 @@ namespace DevExpress.XtraGrid
             }
             return base.ProcessKeyPreview(ref m);
         }
-    }
-
-    /// <summary>
-    /// The list the DataGridView is bound to: the view's DataView row for row, except that a row moving (after an edit under a sort)
-    /// is passed on as a reset once the DataGridView has finished what it is doing, since Mono's DataGridView cannot take it mid-edit.
-    /// </summary>
-    internal class GridRowList : IBindingList, ITypedList
-    {
-        private readonly DataView m_objView;
-        private readonly Action<ListChangedEventArgs> m_objRowsMoved;
-
-        internal GridRowList(DataView view, Action<ListChangedEventArgs> rowsMoved)
-        {
-            m_objView = view;
-            m_objRowsMoved = rowsMoved;
-            view.ListChanged += View_ListChanged;
-        }
-
-        public event ListChangedEventHandler ListChanged;
-
-        internal void Detach() { m_objView.ListChanged -= View_ListChanged; }
-        internal void RaiseReset() { ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1)); }
-
-        private void View_ListChanged(object sender, ListChangedEventArgs e)
-        {
-            if (e.ListChangedType == ListChangedType.ItemMoved) m_objRowsMoved(e);
-            else ListChanged?.Invoke(this, e);
-        }
-
-        public object this[int index] { get { return m_objView[index]; } set { throw new NotSupportedException(); } }
-        public int Count => m_objView.Count;
-        public bool IsReadOnly => false;
-        public bool IsFixedSize => false;
-        public object SyncRoot => this;
-        public bool IsSynchronized => false;
-        public bool AllowNew => false;
-        public bool AllowEdit => true;
-        public bool AllowRemove => m_objView.AllowDelete;
-        public bool SupportsChangeNotification => true;
-        public bool SupportsSearching => false;
-        public bool SupportsSorting => false;
-        public bool IsSorted => false;
-        public PropertyDescriptor SortProperty => null;
-        public ListSortDirection SortDirection => ListSortDirection.Ascending;
-        public int Add(object value) { throw new NotSupportedException(); }
-        public void Clear() { throw new NotSupportedException(); }
-        public bool Contains(object value) => IndexOf(value) >= 0;
-        public int IndexOf(object value) => ((IList)m_objView).IndexOf(value);
-        public void Insert(int index, object value) { throw new NotSupportedException(); }
-        public void Remove(object value) { int intIndex = IndexOf(value); if (intIndex >= 0) RemoveAt(intIndex); }
-        public void RemoveAt(int index) { m_objView.Delete(index); }
-        public void CopyTo(Array array, int index) { ((ICollection)m_objView).CopyTo(array, index); }
-        public IEnumerator GetEnumerator() => m_objView.GetEnumerator();
-        public object AddNew() { throw new NotSupportedException(); }
-        public void AddIndex(PropertyDescriptor property) { }
-        public void RemoveIndex(PropertyDescriptor property) { }
-        public void ApplySort(PropertyDescriptor property, ListSortDirection direction) { throw new NotSupportedException(); }
-        public void RemoveSort() { }
-        public int Find(PropertyDescriptor property, object key) => -1;
-        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) => ((ITypedList)m_objView).GetItemProperties(listAccessors);
-        public string GetListName(PropertyDescriptor[] listAccessors) => ((ITypedList)m_objView).GetListName(listAccessors);
     }
 }
 
@@ -306,6 +283,7 @@ namespace DevExpress.XtraGrid.Columns
         private string m_strFieldName = string.Empty;
         private bool m_blnVisible;
         private int m_intVisibleIndex = -1;
+        internal int m_intGroupIndex = -1;
         internal int m_intWidth = 75;
         private RepositoryItem m_objColumnEdit;
         internal GridView m_objView;
@@ -333,6 +311,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get { return m_blnVisible; } set { m_blnVisible = value; Changed(false); } }
         public int VisibleIndex { get { return m_intVisibleIndex; } set { m_intVisibleIndex = value; m_lngVisibleIndexStamp = ++s_lngStampCounter; Changed(false); } }
         public int Width { get { return m_intWidth; } set { m_intWidth = Math.Max(1, value); Changed(false); } }
+        public int GroupIndex { get { return m_intGroupIndex; } set { if (m_intGroupIndex == value) return; m_intGroupIndex = value; m_objView?.OnGroupIndexChanged(this); } }
         public RepositoryItem ColumnEdit { get { return m_objColumnEdit; } set { m_objColumnEdit = value; Changed(true); } }
 
         internal void Changed(bool structural) { m_objView?.OnColumnChanged(structural); }
@@ -470,11 +449,17 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private readonly GridView m_objView;
         private DefaultBoolean m_enmAllowDeleteRows = DefaultBoolean.Default;
+        private bool m_blnAllowIncrementalSearch;
 
         internal GridOptionsBehavior(GridView view) { m_objView = view; }
 
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
-        public bool AllowIncrementalSearch { get; set; }
+
+        public bool AllowIncrementalSearch
+        {
+            get { return m_blnAllowIncrementalSearch; }
+            set { m_blnAllowIncrementalSearch = value; m_objView.ApplyGridOptions(); }
+        }
         public EditorShowMode EditorShowMode { get; set; }
 
         public DefaultBoolean AllowDeleteRows
@@ -536,8 +521,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>
-    /// Shows a DataTable through a DataView of its own (sort and filter); row handle i is DataView[i], which is also
-    /// row i of the DataGridView bound to that DataView.
+    /// Shows a DataTable through a DataView of its own (sort and filter); row handle i is DataView[i]. The DataGridView shows
+    /// the display rows: the row handles in order, with a group row (a negative handle) before each group when grouped.
     /// </summary>
     public partial class GridView : BaseView
     {
@@ -551,8 +536,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         private GridControl m_objWiredGrid;
         private DataTable m_objTable;
         private DataView m_objDataView;
-        private GridRowList m_objRowList;
-        private bool m_blnResetPending;
+        private DataTable m_objUnboundTable;
+        private DataRow m_objUnboundRow;
+        private readonly List<DataColumn> m_objUnboundColumns = new List<DataColumn>();
+        private readonly List<string> m_objUnboundSources = new List<string>();
+        private bool m_blnSyncPosted;
+        private bool m_blnRowsKept;
+        private DataRow m_objKeptFocus;
+        private DataGridViewColumn m_objKeptColumn;
+        private List<DataRow> m_objKeptSelection = new List<DataRow>();
         private string m_strFindText = string.Empty;
         private string m_strAppliedFilter = string.Empty;
         private bool m_blnFindPanelVisible;
@@ -634,9 +626,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             object objSource = GridControl.DataSource;
             DataTable objTable = objSource as DataTable ?? (objSource as DataView)?.Table
                 ?? ((objSource as DataSet)?.Tables.Count > 0 ? ((DataSet)objSource).Tables[0] : null);
-            dgv.DataSource = null;
-            m_objRowList?.Detach();
-            m_objRowList = null;
+            if (m_objDataView != null) m_objDataView.ListChanged -= DataView_ListChanged;
             m_objTable = objTable;
             m_objDataView = null;
             m_strAppliedFilter = string.Empty;
@@ -652,25 +642,32 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 AddUnboundColumns(objTable);
                 m_objDataView = new DataView(objTable);
-                if (m_objSortColumn != null && HasField(m_objSortColumn)) m_objDataView.Sort = SortText();
-                else m_objSortColumn = null;
+                if (m_objSortColumn != null && !HasField(m_objSortColumn)) m_objSortColumn = null;
+                if (m_objGroupColumn != null && !HasField(m_objGroupColumn)) m_objGroupColumn = null;
+                m_objDataView.Sort = SortText();
+                m_objDataView.ListChanged += DataView_ListChanged;
             }
             RebuildColumns();
             ApplyFilter();
-            if (m_objDataView != null)
-            {
-                m_objRowList = new GridRowList(m_objDataView, OnRowsMoved);
-                dgv.DataSource = m_objRowList;
-            }
             ApplySortGlyphs();
             ApplyGridOptions();
         }
 
+        /// <summary>
+        /// Adds a plain column to the table for each unbound column, kept up to date from the fields its expression reads. (As a
+        /// DataTable expression column it would be worked out after each row joins the DataView's index, moving the row there again.)
+        /// </summary>
         private void AddUnboundColumns(DataTable table)
         {
+            if (m_objUnboundTable != null) m_objUnboundTable.ColumnChanged -= UnboundTable_ColumnChanged;
+            m_objUnboundTable = null;
+            m_objUnboundSources.Clear();
+            DataTable objEvaluator = new DataTable();
+            List<DataColumn> objAdded = new List<DataColumn>();
             foreach (GridColumn objColumn in Columns)
             {
-                if (string.IsNullOrEmpty(objColumn.UnboundExpression) || string.IsNullOrEmpty(objColumn.FieldName) || table.Columns.Contains(objColumn.FieldName)) continue;
+                if (string.IsNullOrEmpty(objColumn.UnboundExpression) || string.IsNullOrEmpty(objColumn.FieldName) || objEvaluator.Columns.Contains(objColumn.FieldName)
+                    || (table.Columns.Contains(objColumn.FieldName) && !m_objUnboundColumns.Contains(table.Columns[objColumn.FieldName]))) continue;
                 Type objType;
                 switch (objColumn.UnboundType)
                 {
@@ -686,15 +683,43 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Match objDivision = Regex.Match(strExpression, @"^\s*(\[[^\]]+\])\s*/\s*(\d+)\s*$");
                 if (objType == typeof(long) && objDivision.Success)
                     strExpression = string.Format("({0} - {0} % {1}) / {1}", objDivision.Groups[1].Value, objDivision.Groups[2].Value);
+                foreach (Match objField in Regex.Matches(strExpression, @"\[([^\]]+)\]"))
+                {
+                    string strField = objField.Groups[1].Value;
+                    if (!objEvaluator.Columns.Contains(strField) && table.Columns.Contains(strField)) objEvaluator.Columns.Add(strField, table.Columns[strField].DataType);
+                }
                 try
                 {
-                    table.Columns.Add(objColumn.FieldName, objType, strExpression);
+                    objEvaluator.Columns.Add(objColumn.FieldName, objType, strExpression);
                 }
                 catch (Exception)
                 {
                     // An expression the DataTable cannot evaluate leaves the column empty.
                 }
+                objAdded.Add(table.Columns.Contains(objColumn.FieldName) ? table.Columns[objColumn.FieldName] : table.Columns.Add(objColumn.FieldName, objType));
             }
+            m_objUnboundColumns.Clear();
+            m_objUnboundColumns.AddRange(objAdded);
+            m_objUnboundSources.AddRange(objEvaluator.Columns.Cast<DataColumn>().Where(c => string.IsNullOrEmpty(c.Expression)).Select(c => c.ColumnName));
+            if (objAdded.Count == 0) return;
+            m_objUnboundRow = objEvaluator.NewRow();
+            objEvaluator.Rows.Add(m_objUnboundRow);
+            m_objUnboundTable = table;
+            foreach (DataRow objRow in table.Rows) if (objRow.RowState != DataRowState.Deleted) UpdateUnboundValues(objRow);
+            table.ColumnChanged += UnboundTable_ColumnChanged;
+        }
+
+        private void UnboundTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (m_objUnboundSources.Contains(e.Column.ColumnName)) UpdateUnboundValues(e.Row);
+        }
+
+        /// <summary>Works a row's unbound values out in the one-row evaluator table and stores them in the row.</summary>
+        private void UpdateUnboundValues(DataRow row)
+        {
+            foreach (string strField in m_objUnboundSources) m_objUnboundRow[strField] = row[strField];
+            foreach (DataColumn objColumn in m_objUnboundColumns)
+                if (m_objUnboundRow.Table.Columns.Contains(objColumn.ColumnName)) row[objColumn] = m_objUnboundRow[objColumn.ColumnName];
         }
 
         /// <summary>Turns the grid's expression syntax into DataColumn.Expression syntax: ToDecimal(x) becomes Convert(x, 'System.Decimal').</summary>
@@ -732,8 +757,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellMouseDown += Grid_CellMouseDown;
             dgv.CellMouseClick += Grid_CellMouseClick;
             dgv.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            dgv.CellValueNeeded += Grid_CellValueNeeded;
+            dgv.CellValuePushed += Grid_CellValuePushed;
             dgv.CellFormatting += Grid_CellFormatting;
             dgv.CellPainting += Grid_CellPainting;
+            dgv.RowPostPaint += Grid_RowPostPaint;
+            dgv.MouseDown += Grid_HeaderMouseDown;
+            dgv.MouseMove += Grid_HeaderDragMove;
+            dgv.MouseUp += Grid_HeaderDragEnd;
+            dgv.KeyPress += Grid_KeyPress;
+            dgv.KeyDown += Grid_IncrementalKeyDown;
+            objGrid.m_objGroupBox.MouseUp += GroupBox_MouseUp;
             dgv.CellBeginEdit += Grid_CellBeginEdit;
             dgv.RowValidating += (s, e) => ValidateEditRowLater();
             dgv.CurrentCellChanged += Grid_CurrentCellChanged;
@@ -748,33 +782,102 @@ namespace DevExpress.XtraGrid.Views.Grid
             objGrid.m_objFindClose.Click += (s, e) => HideFindPanel();
         }
 
-        /// <summary>Rows moved in the DataView: the DataGridView is reset once it is idle, and the focused row stays focused.</summary>
-        private void OnRowsMoved(ListChangedEventArgs e)
+        /// <summary>
+        /// Rows added in the DataView are shown with one update of the DataGridView once the batch is in, and a row changed or moved by
+        /// an edit once the DataGridView is done with its editor (Mono's can't take it mid-edit); other changes at once. A change that
+        /// moves rows keeps the focused and selected rows first, to be focused and selected again where they are now.
+        /// </summary>
+        private void DataView_ListChanged(object sender, ListChangedEventArgs e)
         {
-            GridRowList objList = m_objRowList;
+            bool blnAppended = e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex == m_objDataView.Count - 1 && m_objDisplayRows == null;
+            if (!blnAppended && !m_blnRowsKept) KeepRows(e);
             GridDataGridView dgv = Grid;
-            if (objList == null || m_blnResetPending) return;
-            if (dgv == null || !dgv.IsHandleCreated) { objList.RaiseReset(); return; }
-            // The DataView has already moved the row: follow the focused row to its new index.
-            int intFocused = FocusedRowHandle;
-            if (intFocused == e.OldIndex) intFocused = e.NewIndex;
-            else if (intFocused >= 0)
+            bool blnLater = e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemMoved || e.ListChangedType == ListChangedType.ItemChanged;
+            if (blnLater && dgv != null && dgv.IsHandleCreated)
             {
-                if (e.OldIndex < intFocused) intFocused--;
-                if (e.NewIndex <= intFocused) intFocused++;
+                if (m_blnSyncPosted) return;
+                m_blnSyncPosted = true;
+                dgv.BeginInvoke((MethodInvoker)SyncRows);
             }
-            DataRowView objFocused = intFocused >= 0 && intFocused < RowCount ? m_objDataView[intFocused] : null;
-            DataGridViewColumn objColumn = dgv.CurrentCell?.OwningColumn;
-            m_blnResetPending = true;
-            dgv.BeginInvoke((MethodInvoker)(() =>
+            else SyncRows();
+        }
+
+        /// <summary>Changes the DataView's sort or filter; the focused and selected rows stay so.</summary>
+        private void ChangeView(Action change)
+        {
+            KeepRows(null);
+            change();
+            SyncRows();
+        }
+
+        /// <summary>Keeps the focused and selected data rows; e is the change the DataView has just made (null: none yet).</summary>
+        private void KeepRows(ListChangedEventArgs e)
+        {
+            GridDataGridView dgv = Grid;
+            if (dgv == null || m_objDataView == null) return;
+            m_blnRowsKept = true;
+            m_objKeptFocus = dgv.CurrentCell == null ? null : RowBeforeChange(dgv.CurrentCell.RowIndex, e);
+            m_objKeptColumn = dgv.CurrentCell?.OwningColumn;
+            m_objKeptSelection = dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => RowBeforeChange(r.Index, e)).Where(r => r != null).ToList();
+        }
+
+        /// <summary>The data row that the DataGridView row showed before the change e (null: none, or not known after a reset).</summary>
+        private DataRow RowBeforeChange(int displayRow, ListChangedEventArgs e)
+        {
+            // The display rows are still those of before the change (ungrouped: display row i was handle i).
+            int intHandle = m_objDisplayRows == null ? displayRow : HandleOfDisplayRow(displayRow);
+            if (intHandle < 0) return null;
+            switch (e?.ListChangedType)
             {
-                m_blnResetPending = false;
-                if (objList != m_objRowList) return;
-                objList.RaiseReset();
-                if (objFocused == null) return;
-                for (int i = 0; i < m_objDataView.Count; i++)
-                    if (m_objDataView[i] == objFocused) { FocusRow(i, objColumn); break; }
-            }));
+                case null:
+                case ListChangedType.ItemChanged:
+                    break;
+                case ListChangedType.ItemAdded:
+                    if (intHandle >= e.NewIndex) intHandle++;
+                    break;
+                case ListChangedType.ItemDeleted:
+                    if (intHandle == e.NewIndex) return null;
+                    if (intHandle > e.NewIndex) intHandle--;
+                    break;
+                case ListChangedType.ItemMoved:
+                    if (intHandle == e.OldIndex) intHandle = e.NewIndex;
+                    else
+                    {
+                        if (e.OldIndex < intHandle) intHandle--;
+                        if (e.NewIndex <= intHandle) intHandle++;
+                    }
+                    break;
+                default:
+                    return null;
+            }
+            return intHandle < m_objDataView.Count ? m_objDataView[intHandle].Row : null;
+        }
+
+        /// <summary>Gives the DataGridView as many rows as there are display rows, then focuses and selects the kept rows again.</summary>
+        private void SyncRows()
+        {
+            m_blnSyncPosted = false;
+            GridDataGridView dgv = Grid;
+            if (dgv == null || Suspended || dgv.Columns.Count == 0) return;
+            BuildDisplayRows();
+            int intCount = m_objDisplayRows?.Count ?? RowCount;
+            // Mono takes surplus rows away one at a time, each time dearer the more rows there are; clearing them all is quicker then.
+            if (intCount < dgv.RowCount - 100) dgv.Rows.Clear();
+            if (intCount != dgv.RowCount) dgv.RowCount = intCount;
+            if (m_blnRowsKept)
+            {
+                m_blnRowsKept = false;
+                Dictionary<DataRow, int> objHandles = new Dictionary<DataRow, int>();
+                for (int i = 0; i < m_objDataView.Count; i++) objHandles[m_objDataView[i].Row] = i;
+                int intHandle;
+                if (m_objKeptFocus != null && objHandles.TryGetValue(m_objKeptFocus, out intHandle)) FocusRow(intHandle, m_objKeptColumn);
+                dgv.ClearSelection();
+                foreach (DataRow objRow in m_objKeptSelection)
+                    if (objHandles.TryGetValue(objRow, out intHandle)) dgv.Rows[DisplayRowOfHandle(intHandle)].Selected = true;
+                m_objKeptFocus = null;
+                m_objKeptSelection.Clear();
+            }
+            dgv.Invalidate();
         }
 
         private void RebuildColumns()
@@ -782,6 +885,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridDataGridView dgv = Grid;
             if (dgv == null || Suspended) return;
             m_blnApplying = true;
+            dgv.Rows.Clear();
             dgv.Columns.Clear();
             foreach (GridColumn objColumn in Columns)
             {
@@ -795,6 +899,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 else if (FieldType(objColumn) == typeof(bool)) objGridColumn = new DataGridViewCheckBoxColumn();
                 else objGridColumn = new DataGridViewTextBoxColumn();
                 objGridColumn.DataPropertyName = objColumn.FieldName;
+                objGridColumn.ValueType = FieldType(objColumn);
                 objGridColumn.Name = string.IsNullOrEmpty(objColumn.Name) ? objColumn.FieldName : objColumn.Name;
                 objGridColumn.Tag = objColumn;
                 objGridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
@@ -804,6 +909,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             m_blnApplying = false;
             ApplyColumns();
+            SyncRows();
         }
 
         internal void OnColumnChanged(bool structural)
@@ -863,12 +969,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridDataGridView dgv = Grid;
             if (dgv == null || Suspended) return;
             dgv.MultiSelect = OptionsSelection.MultiSelect;
+            // With incremental search, typing searches; the editor opens on a click on the focused cell (EditorShowMode) or F2.
+            dgv.EditMode = OptionsBehavior.AllowIncrementalSearch ? DataGridViewEditMode.EditOnF2 : DataGridViewEditMode.EditOnKeystrokeOrF2;
             dgv.AllowUserToDeleteRows = OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
             dgv.BorderStyle = BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
             Color colSelection = Appearance.SelectedRow.BackColor;
             dgv.DefaultCellStyle.SelectionBackColor = colSelection.IsEmpty ? SystemColors.Highlight : colSelection;
             dgv.DefaultCellStyle.SelectionForeColor = colSelection.IsEmpty ? SystemColors.HighlightText : SystemColors.ControlText;
             GridControl.m_objGroupPanel.Visible = OptionsView.ShowGroupPanel;
+            if (!OptionsView.ShowGroupPanel && m_objGroupColumn != null) m_objGroupColumn.GroupIndex = -1;
+            GridControl.ShowGroupColumn(m_objGroupColumn == null ? null : ColumnText(m_objGroupColumn));
             GridControl.m_objFindPanel.Visible = m_blnFindPanelVisible;
         }
 
@@ -911,6 +1021,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>With the filter row shown, header captions (and sort marks) are drawn in the upper part of the header strip.</summary>
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            // A group row is drawn whole once its cells are done (Grid_RowPostPaint).
+            if (e.RowIndex >= 0 && IsGroupRow(HandleOfDisplayRow(e.RowIndex))) e.Handled = true;
             if (e.RowIndex != -1 || e.ColumnIndex < 0 || !OptionsView.ShowAutoFilterRow) return;
             GridDataGridView dgv = Grid;
             DataGridViewColumn objGridColumn = dgv.Columns[e.ColumnIndex];
@@ -1002,7 +1114,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (strFilter == m_strAppliedFilter) return;
             if (m_objEditRow != null) ValidateEditRow();
             m_strAppliedFilter = strFilter;
-            m_objDataView.RowFilter = strFilter;
+            ChangeView(() => m_objDataView.RowFilter = strFilter);
         }
 
         /// <summary>Every column filter AND the find text (matched against any visible non-image column).</summary>
@@ -1032,17 +1144,24 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private static string Bracket(string fieldName) => "[" + fieldName.Replace("\\", "\\\\").Replace("]", "\\]") + "]";
 
-        private string SortText() => Bracket(m_objSortColumn.FieldName) + (m_blnSortDescending ? " DESC" : " ASC");
+        /// <summary>The DataView's sort: the grouping column first (so each group's rows are together), then the sort column.</summary>
+        private string SortText()
+        {
+            List<string> objParts = new List<string>();
+            if (m_objGroupColumn != null && m_objGroupColumn != m_objSortColumn) objParts.Add(Bracket(m_objGroupColumn.FieldName) + " ASC");
+            if (m_objSortColumn != null) objParts.Add(Bracket(m_objSortColumn.FieldName) + (m_blnSortDescending ? " DESC" : " ASC"));
+            return string.Join(", ", objParts);
+        }
 
         private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left || !OptionsCustomization.AllowSort || m_objDataView == null || e.ColumnIndex < 0) return;
+            if (m_blnHeaderDragged || e.Button != MouseButtons.Left || !OptionsCustomization.AllowSort || m_objDataView == null || e.ColumnIndex < 0) return;
             GridColumn objColumn = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (objColumn == null || !HasField(objColumn) || IsImageColumn(objColumn) || !typeof(IComparable).IsAssignableFrom(FieldType(objColumn))) return;
             if (m_objEditRow != null) ValidateEditRow();
             m_blnSortDescending = objColumn == m_objSortColumn && !m_blnSortDescending;
             m_objSortColumn = objColumn;
-            m_objDataView.Sort = SortText();
+            ChangeView(() => m_objDataView.Sort = SortText());
             ApplySortGlyphs();
         }
 
@@ -1060,20 +1179,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         #region Rows, selection and focus
 
         public int RowCount => m_objDataView?.Count ?? 0;
-        public int SelectedRowsCount => Grid?.SelectedRows.Count ?? 0;
+        public int SelectedRowsCount => GetSelectedRows().Length;
 
-        public int[] GetSelectedRows()
-        {
-            if (Grid == null) return new int[0];
-            return Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(i => i >= 0).OrderBy(i => i).ToArray();
-        }
+        /// <summary>The selected data rows' handles (group rows left out).</summary>
+        public int[] GetSelectedRows() => SelectedDisplayRows().Select(HandleOfDisplayRow).Where(h => h >= 0).OrderBy(h => h).ToArray();
+
+        private IEnumerable<int> SelectedDisplayRows() => Grid?.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(i => i >= 0) ?? new int[0];
 
         public int FocusedRowHandle
         {
             get
             {
                 DataGridViewCell objCell = Grid?.CurrentCell;
-                return objCell != null && objCell.RowIndex >= 0 ? objCell.RowIndex : InvalidRowHandle;
+                return objCell != null ? HandleOfDisplayRow(objCell.RowIndex) : InvalidRowHandle;
             }
             set { FocusRow(value, Grid?.CurrentCell?.OwningColumn); }
         }
@@ -1082,13 +1200,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void FocusRow(int rowHandle, DataGridViewColumn column)
         {
             GridDataGridView dgv = Grid;
-            if (dgv == null || rowHandle < 0 || rowHandle >= dgv.Rows.Count) return;
+            int intRow = DisplayRowOfHandle(rowHandle);
+            if (dgv == null || intRow < 0 || intRow >= dgv.Rows.Count) return;
             if (column == null || column.DataGridView != dgv || !column.Visible)
                 column = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
-            if (column != null) dgv.CurrentCell = dgv.Rows[rowHandle].Cells[column.Index];
+            if (column != null) dgv.CurrentCell = dgv.Rows[intRow].Cells[column.Index];
             dgv.ClearSelection();
-            dgv.Rows[rowHandle].Selected = true;
-            m_intAnchorRow = rowHandle;
+            dgv.Rows[intRow].Selected = true;
+            m_intAnchorRow = intRow;
         }
 
         /// <summary>
@@ -1115,10 +1234,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return false;
             }
             if (dgv.IsCurrentCellInEditMode) dgv.EndEdit();
-            HashSet<int> objWanted = new HashSet<int>((enmModifiers & Keys.Control) != 0 ? GetSelectedRows() : new int[0]);
+            HashSet<int> objWanted = new HashSet<int>((enmModifiers & Keys.Control) != 0 ? SelectedDisplayRows() : new int[0]);
             if ((enmModifiers & Keys.Shift) != 0)
             {
-                int intAnchor = m_intAnchorRow >= 0 && m_intAnchorRow < dgv.Rows.Count ? m_intAnchorRow : Math.Max(0, FocusedRowHandle);
+                int intAnchor = m_intAnchorRow >= 0 && m_intAnchorRow < dgv.Rows.Count ? m_intAnchorRow : Math.Max(0, objCurrent?.RowIndex ?? 0);
                 for (int i = Math.Min(intAnchor, objTest.RowIndex); i <= Math.Max(intAnchor, objTest.RowIndex); i++) objWanted.Add(i);
             }
             else
@@ -1127,14 +1246,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 m_intAnchorRow = objTest.RowIndex;
             }
             dgv.CurrentCell = dgv.Rows[objTest.RowIndex].Cells[objTest.ColumnIndex];
-            foreach (int i in GetSelectedRows()) if (!objWanted.Contains(i)) dgv.Rows[i].Selected = false;
+            foreach (int i in SelectedDisplayRows().ToList()) if (!objWanted.Contains(i)) dgv.Rows[i].Selected = false;
             foreach (int i in objWanted) dgv.Rows[i].Selected = true;
             return true;
         }
 
         public void SelectRow(int rowHandle)
         {
-            if (Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true;
+            int intRow = DisplayRowOfHandle(rowHandle);
+            if (Grid != null && intRow >= 0 && intRow < Grid.Rows.Count) Grid.Rows[intRow].Selected = true;
         }
 
         public void ClearSelection() { Grid?.ClearSelection(); }
@@ -1169,8 +1289,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 objHit.RowHandle = GridControl.AutoFilterRowHandle;
             else if (objTest.Type == DataGridViewHitTestType.Cell && objTest.RowIndex >= 0)
             {
-                objHit.InDataRow = true;
-                objHit.RowHandle = objTest.RowIndex;
+                objHit.RowHandle = HandleOfDisplayRow(objTest.RowIndex);
+                objHit.InDataRow = objHit.RowHandle >= 0;
             }
             return objHit;
         }
@@ -1182,7 +1302,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Point objPoint = new Point(e.X + dgv.Left, e.Y + dgv.Top);
             GridHitInfo objHit = CalcHitInfo(objPoint);
             if (objHit.RowHandle == GridControl.AutoFilterRowHandle) return;
-            if (objHit.InDataRow && !dgv.Rows[objHit.RowHandle].Selected) FocusedRowHandle = objHit.RowHandle;
+            if (objHit.InDataRow && !dgv.Rows[DisplayRowOfHandle(objHit.RowHandle)].Selected) FocusedRowHandle = objHit.RowHandle;
             PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(objPoint, objHit));
         }
 
@@ -1205,7 +1325,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool IsEditable(GridColumn column)
         {
-            if (!column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || IsImageColumn(column)) return false;
+            if (!column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || IsImageColumn(column) || !string.IsNullOrEmpty(column.UnboundExpression)) return false;
             DataColumn objDataColumn = DataColumnOf(column);
             return objDataColumn == null || (!objDataColumn.ReadOnly && string.IsNullOrEmpty(objDataColumn.Expression));
         }
@@ -1261,12 +1381,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Cancel = true;
                 return;
             }
-            if (m_objDataView == null || e.RowIndex < 0 || e.RowIndex >= m_objDataView.Count) return;
-            DataRowView objRow = m_objDataView[e.RowIndex];
+            int intHandle = HandleOfDisplayRow(e.RowIndex);
+            if (IsGroupRow(intHandle)) e.Cancel = true;
+            if (m_objDataView == null || intHandle < 0 || intHandle >= m_objDataView.Count) return;
+            DataRowView objRow = m_objDataView[intHandle];
             if (m_objEditRow == objRow) return;
             if (m_objEditRow != null) ValidateEditRow();
             m_objEditRow = objRow;
-            m_intEditRowHandle = e.RowIndex;
+            m_intEditRowHandle = intHandle;
             m_aobjEditValues = objRow.Row.ItemArray;
             // The new values stay proposed (the row keeps its place in a sorted view) until the row is validated.
             objRow.BeginEdit();
@@ -1274,6 +1396,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
+            if (!m_blnIncrementalMoving) m_strIncrementalText = string.Empty;
             if (m_objEditRow == null || Grid.IsCurrentCellInEditMode) return;
             int intRow = FocusedRowHandle;
             if (intRow < 0 || intRow >= RowCount || m_objDataView[intRow] != m_objEditRow) ValidateEditRowLater();
@@ -1494,6 +1617,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 catch (FormatException) { }
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        private void Grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            int intHandle = HandleOfDisplayRow(e.RowIndex);
+            GridColumn objColumn = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            e.Value = intHandle >= 0 && intHandle < RowCount && objColumn != null && HasField(objColumn) ? m_objDataView[intHandle][objColumn.FieldName] : null;
+        }
+
+        private void Grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            int intHandle = HandleOfDisplayRow(e.RowIndex);
+            GridColumn objColumn = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (intHandle >= 0 && intHandle < RowCount && objColumn != null && HasField(objColumn)) m_objDataView[intHandle][objColumn.FieldName] = e.Value ?? DBNull.Value;
         }
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -109,6 +109,28 @@ namespace SybeFen.Tests
         }
 
         [Fact]
+        public void GroupByExtensionShowsEachGroupsCountAndSizesAndHidingTheBoxUngroups()
+        {
+            using (TempFolder objFolder = new TempFolder("a.png", "b.png", "sub/c.png", "d.jpg", "e.txt", "sub/f.txt"))
+            using (MainFormHost objHost = new MainFormHost())
+            {
+                objHost.RunScan(objFolder.Path);
+                objHost.View.Columns["FileExtension"].GroupIndex = 0;
+
+                List<int> a_intShown = Enumerable.Range(0, 9).Select(objHost.View.GetVisibleRowHandle).ToList();
+                Assert.Equal(new[] { "Extension: .jpg (5 bytes, 0 KB, 0 MB, Count=1)", "Extension: .png (19 bytes, 0 KB, 0 MB, Count=3)", "Extension: .txt (14 bytes, 0 KB, 0 MB, Count=2)" },
+                    a_intShown.Where(objHost.View.IsGroupRow).Select(objHost.View.GetGroupRowDisplayText));
+                Assert.Equal(new[] { ".jpg", ".png", ".png", ".png", ".txt", ".txt" }, a_intShown.Where(h => h >= 0).Select(h => objHost.View.GetRowCellValue(h, "FileExtension")));
+
+                DevExpress.XtraBars.BarToggleSwitchItem cmdGroupBy = objHost.Get<DevExpress.XtraBars.BarToggleSwitchItem>("cmdLayoutFeaturesGrid_GroupBy");
+                cmdGroupBy.Checked = false;
+                Assert.False(objHost.View.IsGroupRow(objHost.View.GetVisibleRowHandle(0)));
+                Assert.Equal(-1, objHost.View.Columns["FileExtension"].GroupIndex);
+                cmdGroupBy.Checked = true;
+            }
+        }
+
+        [Fact]
         public void PrintPreviewShowsTheRowsOnLandscapePages()
         {
             using (TempFolder objFolder = new TempFolder("a.png", "b.jpg"))

@@ -210,6 +210,35 @@ namespace SybeFen.Tests
         }
 
         [Fact]
+        public void TypingInTheGridFindsTheRowAndRenamesNothing()
+        {
+            using (TempFolder objFolder = new TempFolder("apple.txt", "banana.txt", "blueberry.txt", "cherry.txt"))
+            using (MainFormHost objHost = new MainFormHost())
+            {
+                objHost.RunScan(objFolder.Path);
+                DevExpress.XtraGrid.GridControl objGrid = objHost.Get<DevExpress.XtraGrid.GridControl>("grdGridItems");
+                DataGridView objDataGrid = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("m_objDataGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objGrid);
+                objDataGrid.CurrentCell = objDataGrid.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "FileName");
+
+                // Each key as the window system hands it on: key down, character, key up ("x" leaves no name to go to).
+                MethodInfo objWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (char chrKey in "BLx")
+                {
+                    foreach (int intMessage in new[] { 0x0100, 0x0102, 0x0101 })
+                    {
+                        int intParam = intMessage == 0x0102 ? chrKey : char.ToUpperInvariant(chrKey);
+                        objWndProc.Invoke(objDataGrid, new object[] { Message.Create(objDataGrid.Handle, intMessage, (IntPtr)intParam, IntPtr.Zero) });
+                    }
+                }
+                Application.DoEvents();
+
+                Assert.Equal("blueberry.txt", objHost.View.GetFocusedRowCellValue("FileName"));
+                Assert.False(objHost.View.IsEditing);
+                Assert.Equal(new[] { "apple.txt", "banana.txt", "blueberry.txt", "cherry.txt" }, Directory.GetFiles(objFolder.Path).Select(Path.GetFileName).OrderBy(s => s));
+            }
+        }
+
+        [Fact]
         public void MoreItemsThanTheTrialAllowsShowTheLimitAndDoNothing()
         {
             using (TempFolder objFolder = new TempFolder("1.txt", "2.txt", "3.txt", "4.txt", "5.txt", "6.txt"))
