@@ -776,8 +776,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.Scroll += (s, e) => PositionFilterBoxes();
             dgv.SizeChanged += (s, e) => PositionFilterBoxes();
             dgv.ColumnDisplayIndexChanged += (s, e) => PositionFilterBoxes();
+            // Mono shows a scroll bar before it places it (and lays out the columns), so the boxes are placed once it is done.
             foreach (Control objChild in dgv.Controls)
-                if (objChild is ScrollBar) objChild.VisibleChanged += (s, e) => PositionFilterBoxes();
+                if (objChild is ScrollBar) objChild.VisibleChanged += (s, e) => { if (dgv.IsHandleCreated) dgv.BeginInvoke((MethodInvoker)PositionFilterBoxes); else PositionFilterBoxes(); };
             objGrid.m_objFindText.TextChanged += (s, e) => { m_strFindText = objGrid.m_objFindText.Text; ApplyFilter(); };
             objGrid.m_objFindClose.Click += (s, e) => HideFindPanel();
         }
