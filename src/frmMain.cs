@@ -778,7 +778,7 @@ namespace SybeFen
                 }
 
                 //10: double check we have a recognised and usable path
-                if (blnPathFound && strStartFilePath.StartsWith(@"::{")) blnPathFound = false;
+                if (blnPathFound && strStartFilePath.StartsWith(@"::{")) { blnPathFound = false; strStartFilePath = null; }
 
 
                 //FINALLY: count no joy so display a warning
@@ -796,7 +796,7 @@ namespace SybeFen
                     Classes.Helpers.bsErrorHelper.ErrorLevel.Error, exception);
 
             }
-            // Null when every source failed.
+            // Null when no source gave a usable path.
             return strStartFilePath;
         }
 

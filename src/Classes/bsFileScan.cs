@@ -43,7 +43,7 @@ namespace SybeFen.Classes
         private const int TRIAL_ITEM_LIMIT = 5;
 
         /// <summary>
-        /// bsIcons fills a static map in its constructor, so it can be built only once per process.
+        /// One bsIcons, built with the first bsFileScan, serves every scan.
         /// </summary>
         private static bsIcons m_objIcons;
 

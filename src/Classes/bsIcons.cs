@@ -12,23 +12,19 @@ namespace SybeFen.Classes
     {
         #region Data Members
             /// <summary>
-            /// Static, so every bsIcons instance shares this one map from a dot-prefixed extension
-            /// to its bitmap. Keys must be unique, because Dictionary.Add throws ArgumentException
-            /// when a key is already present.
+            /// This instance's map from a dot-prefixed extension to its bitmap. Keys must be unique,
+            /// because Dictionary.Add throws ArgumentException when a key is already present.
             /// </summary>
-            static Dictionary<string, System.Drawing.Bitmap> ma_strExtensions = new Dictionary<string, System.Drawing.Bitmap>();
+            Dictionary<string, System.Drawing.Bitmap> ma_strExtensions = new Dictionary<string, System.Drawing.Bitmap>();
             /// <summary>
-            /// Fallback that GetIcon returns for any extension not found in the map. It is also
-            /// static, so each constructor run replaces it.
+            /// Fallback that GetIcon returns for any extension not found in the map.
             /// </summary>
-            static System.Drawing.Bitmap m_bmpDefault = null;
+            System.Drawing.Bitmap m_bmpDefault = null;
 		#endregion
 
 		#region Constructors
 		/// <summary>
-		/// Fills the shared map with Add calls. Because the map is static, this constructor can run
-		/// only once per process. A second instance first replaces the fallback, then throws
-		/// ArgumentException on the first key, which is already present. To support a new
+		/// Fills this instance's map with Add calls. To support a new
 		/// extension, add one more Add call with a key not used elsewhere in this list. Keys are
 		/// matched exactly, so write them in lower case with the leading dot. Several extensions
 		/// share one icon number, for example .doc, .docx, .dot and .dotx. The .db entry uses the

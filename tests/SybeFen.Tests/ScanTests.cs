@@ -33,6 +33,8 @@ namespace SybeFen.Tests
                 Assert.Equal((long)"sub/d.png".Length, objRow["FileLength"]);
                 Assert.Equal(0L, Convert.ToInt64(objRow["FileLength_kb"]));
                 Assert.NotNull(objRow["FileIcon"] as System.Drawing.Bitmap);
+                // A second bsIcons beside the one the scan uses builds its own map.
+                Assert.NotNull(new bsIcons().GetIcon(".png"));
                 Assert.Equal(File.GetLastWriteTime(objFolder["sub/d.png"]), objRow["FileLastWriteTime"]);
                 Assert.True(objHost.Scan.m_blnResultsPresent);
                 Assert.Equal(4, Column(objHost, "Id").Distinct().Count());
