@@ -212,7 +212,7 @@ namespace SybeFen
             this.ctlFolderPath = new LogicNP.ShComboBoxControl.ShComboBox();
             this.ctlFolderView = new LogicNP.FolderViewControl.FolderView();
             this.splitContainerControl2 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.cmdItemScanType = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.cmbItemScanType = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.imgImageCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.lblStartingFilePath = new DevExpress.XtraEditors.LabelControl();
@@ -251,7 +251,7 @@ namespace SybeFen
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).BeginInit();
             this.splitContainerControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.cmdItemScanType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbItemScanType.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgImageCollection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkItemScanSubFolders.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mruItemScanExtensions.Properties)).BeginInit();
@@ -1344,7 +1344,7 @@ namespace SybeFen
             this.splitContainerControl2.LookAndFeel.SkinName = "VS2010";
             this.splitContainerControl2.LookAndFeel.UseDefaultLookAndFeel = false;
             this.splitContainerControl2.Name = "splitContainerControl2";
-            this.splitContainerControl2.Panel1.Controls.Add(this.cmdItemScanType);
+            this.splitContainerControl2.Panel1.Controls.Add(this.cmbItemScanType);
             this.splitContainerControl2.Panel1.Controls.Add(this.labelControl1);
             this.splitContainerControl2.Panel1.Controls.Add(this.lblStartingFilePath);
             this.splitContainerControl2.Panel1.Controls.Add(this.ctlFolderPath);
@@ -1360,23 +1360,23 @@ namespace SybeFen
             this.splitContainerControl2.TabIndex = 11;
             this.splitContainerControl2.Text = "splitContainerControl2";
             // 
-            // cmdItemScanType
+            // cmbItemScanType
             // 
-            this.cmdItemScanType.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.cmdItemScanType.EditValue = "0";
-            this.cmdItemScanType.Location = new System.Drawing.Point(61, 5);
-            this.cmdItemScanType.MenuManager = this.ribbonMain;
-            this.cmdItemScanType.Name = "cmdItemScanType";
-            this.cmdItemScanType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            this.cmdItemScanType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbItemScanType.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.cmbItemScanType.EditValue = "0";
+            this.cmbItemScanType.Location = new System.Drawing.Point(61, 5);
+            this.cmbItemScanType.MenuManager = this.ribbonMain;
+            this.cmbItemScanType.Name = "cmbItemScanType";
+            this.cmbItemScanType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
+            this.cmbItemScanType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmdItemScanType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            this.cmbItemScanType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Files", "0", 0),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Folders", "1", 1)});
-            this.cmdItemScanType.Properties.SmallImages = this.imgImageCollection;
-            this.cmdItemScanType.Size = new System.Drawing.Size(88, 22);
-            this.cmdItemScanType.TabIndex = 11;
-            this.cmdItemScanType.SelectedIndexChanged += new System.EventHandler(this.cmdItemScanType_SelectedIndexChanged);
+            this.cmbItemScanType.Properties.SmallImages = this.imgImageCollection;
+            this.cmbItemScanType.Size = new System.Drawing.Size(88, 22);
+            this.cmbItemScanType.TabIndex = 11;
+            this.cmbItemScanType.SelectedIndexChanged += new System.EventHandler(this.cmbItemScanType_SelectedIndexChanged);
             // 
             // imgImageCollection
             // 
@@ -1657,7 +1657,7 @@ namespace SybeFen
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).EndInit();
             this.splitContainerControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.cmdItemScanType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbItemScanType.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgImageCollection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkItemScanSubFolders.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mruItemScanExtensions.Properties)).EndInit();
@@ -1732,7 +1732,7 @@ namespace SybeFen
         private DevExpress.XtraBars.BarButtonItem cmdSelectionOpen;
         private DevExpress.XtraBars.BarButtonItem barButtonItem2;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cmdItemScanType;
+        private DevExpress.XtraEditors.ImageComboBoxEdit cmbItemScanType;
         private DevExpress.Utils.ImageCollection imgImageCollection;
         private DevExpress.XtraEditors.MRUEdit mruItemScanExtensions;
         private DevExpress.XtraBars.BarButtonItem cmdScanPause;

@@ -842,7 +842,7 @@ namespace SybeFen
             {
                 // This relies on the combo order matching the enum's numeric values: item 0 is
                 // "Files" and item 1 is "Folders". A parse error leaves the Files default.
-                objItemScanType = (SybeFen.Classes.bsUtilities.ItemScanType) Enum.Parse(typeof(SybeFen.Classes.bsUtilities.ItemScanType), this.cmdItemScanType.SelectedIndex.ToString());
+                objItemScanType = (SybeFen.Classes.bsUtilities.ItemScanType) Enum.Parse(typeof(SybeFen.Classes.bsUtilities.ItemScanType), this.cmbItemScanType.SelectedIndex.ToString());
             }
             catch {}
 
@@ -1025,11 +1025,11 @@ namespace SybeFen
 /// </summary>
 /// <param name="sender"></param>
 /// <param name="e"></param>
-private void cmdItemScanType_SelectedIndexChanged(object sender, EventArgs e)
+private void cmbItemScanType_SelectedIndexChanged(object sender, EventArgs e)
 {
-int intItemType = this.cmdItemScanType.SelectedIndex;
-// Index 1 is the "Folders" item, for which extensions do not apply.
-if (intItemType == 1)
+int intItemType = this.cmbItemScanType.SelectedIndex;
+// Extensions do not apply to a scan for folders.
+if (intItemType == (int)bsUtilities.ItemScanType.Folders)
 {
 this.mruItemScanExtensions.Enabled = false;
 }

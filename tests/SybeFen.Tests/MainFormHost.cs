@@ -56,7 +56,7 @@ namespace SybeFen.Tests
         {
             Get<LogicNP.ShComboBoxControl.ShComboBox>("ctlFolderPath").SetPath(strFolder);
             Get<DevExpress.XtraEditors.MRUEdit>("mruItemScanExtensions").Text = strExtensions;
-            Get<DevExpress.XtraEditors.ImageComboBoxEdit>("cmdItemScanType").SelectedIndex = intScanType;
+            Get<DevExpress.XtraEditors.ImageComboBoxEdit>("cmbItemScanType").SelectedIndex = intScanType;
             Get<DevExpress.XtraEditors.CheckEdit>("chkItemScanSubFolders").Checked = blnSubFolders;
             Click("cmdScanStart");
             Pump(() => !Scan.ScanInProgress());
