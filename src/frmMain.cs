@@ -854,8 +854,7 @@ namespace SybeFen
         /// </summary>
         private bool GetItemScanSubFolders() 
         {
-            bool blnItemScanSubFolders = this.chkItemScanSubFolders.Checked;
-            return blnItemScanSubFolders;
+            return this.chkItemScanSubFolders.Checked;
         } 
 
         private void BringWindowToFront()

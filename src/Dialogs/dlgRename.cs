@@ -105,7 +105,6 @@ namespace SybeFen.Dialogs
 
         private void DisplaySearchReplacePrompt()
         {
-            bool bUseRegex = true;
             bool bUseRegexSelectedVal = (bool)this.radRegexReplace.EditValue;
 
             // Simple Text Replace
@@ -115,7 +114,7 @@ namespace SybeFen.Dialogs
             }
 
             // RegEx Replace
-            if (bUseRegexSelectedVal == bUseRegex)
+            if (bUseRegexSelectedVal == true)
             {
                 this.txtReplaceSource.Properties.NullValuePrompt = "RegEx Replace Pattern";
             }
