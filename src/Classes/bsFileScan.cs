@@ -732,7 +732,7 @@ namespace SybeFen.Classes
 
         private DataRow FindResultRow(string strFullName)
         {
-            return m_dtResults.Rows.Cast<DataRow>().FirstOrDefault(r => r["FileFullName"].ToString() == strFullName);
+            return m_dtResults.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted && r["FileFullName"].ToString() == strFullName);
         }
 
         private void LogActivity(string strMessage)

@@ -108,6 +108,23 @@ namespace SybeFen.Tests
         }
 
         [Fact]
+        public void SeveralRowsLeaveAfterAnEarlierOperationAcceptedTheRows()
+        {
+            using (TempFolder objFolder = new TempFolder("a.txt", "b.txt", "c.txt", "d.txt", "e.txt", "target/keep.txt"))
+            using (MainFormHost objHost = new MainFormHost())
+            {
+                bool blnFailed;
+                objHost.RunScan(objFolder.Path, "*.txt", 0, false);
+                objHost.Scan.RelocateItems(Select(objHost, "a.txt"), objFolder["target"], false, out blnFailed);
+
+                Assert.Equal(bsErrorResx.selection_deletefiles_summary_success, objHost.Scan.RemoveItems(Select(objHost, "b.txt", "c.txt"), false, out blnFailed));
+                Assert.Equal(bsErrorResx.selection_movefiles_summary_success, objHost.Scan.RelocateItems(Select(objHost, "d.txt", "e.txt"), objFolder["target"], true, out blnFailed));
+                Assert.False(blnFailed);
+                Assert.Equal(new[] { "a.txt" }, Names(objHost));
+            }
+        }
+
+        [Fact]
         public void ZipHoldsTheSelectedFilesAndFolders()
         {
             using (TempFolder objFolder = new TempFolder("a.txt", "dir/x.txt", "dir/in/y.txt"))
